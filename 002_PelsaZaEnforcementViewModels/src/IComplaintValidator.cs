@@ -1,0 +1,14 @@
+namespace PelsaZa.Enforcement.ViewModels
+{
+    public interface IComplaintValidator
+    {
+        /// <summary>
+        /// Contact is the only section this validator checks.
+        /// </summary>
+        bool ValidationComplete { get; }
+
+        ContactValidationResult ValidateContact(ComplaintSelections selections);
+
+        void InvalidateContact();
+    }
+}
