@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using PelsaZa.Data.Model;
+
+namespace PelsaZa.Data.Mobile.Repository.DataAccess
+{
+    public interface IZoneDataAccess
+    {
+        /// <summary>
+        /// The zone with the id; null when none.
+        /// </summary>
+        Task<Zones> GetZone(Guid zoneUid);
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelsaZa.Mobile.Services
+{
+    public interface INotificationService
+    {
+        void DisplayToast(string message);
+    }
+}
