@@ -1,0 +1,43 @@
+namespace PelsaZa.API.Client
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Net.Http;
+    using System.Threading;
+    using System.Threading.Tasks;
+    using Microsoft.Rest;
+
+    public partial interface ILPR
+    {
+        /// <summary>
+        /// The images the server stores for a plate read. GET api/lpr/reads/{readUid}/images
+        /// </summary>
+        Task<HttpOperationResponse<IList<LprImage>>> GetImagesForReadWithHttpMessagesAsync(Guid? readUid, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken));
+    }
+
+    public partial class LPR : IServiceOperations<PelsaZaAPI>, ILPR
+    {
+        public LPR(PelsaZaAPI client)
+        {
+            if (client == null)
+            {
+                throw new ArgumentNullException("client");
+            }
+            Client = client;
+        }
+
+        public PelsaZaAPI Client { get; private set; }
+
+        public Task<HttpOperationResponse<IList<LprImage>>> GetImagesForReadWithHttpMessagesAsync(Guid? readUid, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            if (readUid == null)
+            {
+                throw new ValidationException(ValidationRules.CannotBeNull, "readUid");
+            }
+            var tracingParameters = new Dictionary<string, object> { { "readUid", readUid } };
+            return Client.SendOperationAsync<IList<LprImage>>("GetImagesForRead", HttpMethod.Get,
+                "api/lpr/reads/" + Uri.EscapeDataString(readUid.Value.ToString()) + "/images", null, null,
+                tracingParameters, customHeaders, cancellationToken);
+        }
+    }
+}
