@@ -1,0 +1,559 @@
+// Stand-in for the phone's screen: prints the visible elements of the page shown now, numbered, with
+// toasts, the loading message and open alerts/action sheets/prompts, and carries out the commands
+// on those numbers (not a real platform). Runs on the phone's main thread only (notices excepted).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using Acr.UserDialogs;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Console
+{
+    class TextScreen
+    {
+        const string Usage = "?? commands: tap N | set N text | pick N i | back | quit";
+
+        readonly List<object> _dialogs = new List<object>();
+        readonly Dictionary<PromptArguments, string> _promptTexts = new Dictionary<PromptArguments, string>();
+        readonly List<string> _notices = new List<string>();
+        List<Target> _targets = new List<Target>();
+        Page _shownRoot;
+        Page _shownLeaf;
+
+        class Target
+        {
+            public Action Tap;
+            public Action<string> Set;
+            public Action<int> Pick;
+        }
+
+        // Lines of the screen being printed; Collect gathers the texts of a list item into its line.
+        class Output
+        {
+            public List<string> Lines;
+            public List<Target> Targets;
+            public string Indent = "";
+            public List<string> Collect;
+
+            public void Text(string text)
+            {
+                if (string.IsNullOrEmpty(text))
+                    return;
+                if (Collect != null)
+                    Collect.Add(text);
+                else
+                    Lines.Add(Indent + text);
+            }
+
+            public int Numbered(string text, Action tap = null, Action<string> set = null, Action<int> pick = null)
+            {
+                Targets.Add(new Target { Tap = tap, Set = set, Pick = pick });
+                Lines.Add(Indent + "[" + Targets.Count + "] " + text);
+                return Lines.Count - 1;
+            }
+
+            public Output Nested(List<string> collect) =>
+                new Output { Lines = Lines, Targets = Targets, Indent = Indent + "    ", Collect = collect };
+        }
+
+        public void Subscribe()
+        {
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (p, a) => Device.BeginInvokeOnMainThread(() => _dialogs.Add(a)));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.SendActionSheet", (p, a) => Device.BeginInvokeOnMainThread(() => _dialogs.Add(a)));
+            MessagingCenter.Subscribe<Page, PromptArguments>(this, "Xamarin.SendPrompt", (p, a) => Device.BeginInvokeOnMainThread(() =>
+            {
+                _promptTexts[a] = a.InitialValue ?? "";
+                _dialogs.Add(a);
+            }));
+        }
+
+        public void AddNotice(string text)
+        {
+            lock (_notices)
+                _notices.Add(text);
+        }
+
+        public void ShowError(Exception e)
+        {
+            System.Console.Error.WriteLine(e);
+            AddNotice("!! " + e.GetType().Name + ": " + e.Message);
+        }
+
+        public static Page DisplayedRoot()
+        {
+            var main = Application.Current?.MainPage;
+            if (main == null)
+                return null;
+            return main.Navigation.ModalStack.LastOrDefault() ?? main;
+        }
+
+        public static Page DisplayedPage() => Leaf(DisplayedRoot());
+
+        static Page Leaf(Page page)
+        {
+            while (true)
+            {
+                if (page is NavigationPage navigation && navigation.CurrentPage != null)
+                    page = navigation.CurrentPage;
+                else if (page is TabbedPage tabbed && tabbed.CurrentPage != null)
+                    page = tabbed.CurrentPage;
+                else if (page is FlyoutPage flyout && flyout.Detail != null)
+                    page = flyout.Detail;
+                else
+                    return page;
+            }
+        }
+
+        // What a platform does as pages come and go: Appearing/Disappearing.
+        public void UpdateAppearing()
+        {
+            var root = DisplayedRoot();
+            var leaf = Leaf(root);
+            if (root != _shownRoot)
+            {
+                _shownRoot?.SendDisappearing();
+                _shownRoot = root;
+                root?.SendAppearing();
+            }
+            if (leaf != _shownLeaf)
+            {
+                _shownLeaf?.SendDisappearing();
+                _shownLeaf = leaf;
+                leaf?.SendAppearing();
+            }
+        }
+
+        public string Render()
+        {
+            UpdateAppearing();
+            var output = new Output { Lines = new List<string>(), Targets = new List<Target>() };
+            var root = DisplayedRoot();
+            var page = Leaf(root);
+            bool modal = root != null && root != Application.Current.MainPage;
+
+            output.Text("==== " + (page == null ? "(no page)" : (string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title))
+                + (modal ? " (modal)" : "") + " ====");
+            lock (_notices)
+            {
+                foreach (var notice in _notices)
+                    output.Text(notice);
+                _notices.Clear();
+            }
+            if (UserDialogs.Instance is UserDialogsImpl dialogs)
+            {
+                if (dialogs.LoadingText != null)
+                    output.Text("LOADING: " + dialogs.LoadingText);
+                foreach (var toast in dialogs.TakeToasts())
+                    output.Text("TOAST: " + toast);
+            }
+
+            if (_dialogs.Count > 0)
+                RenderDialog(_dialogs[0], output);
+            else if (page != null)
+                RenderPage(root, page, output);
+
+            _targets = output.Targets;
+            return string.Join(Environment.NewLine, output.Lines);
+        }
+
+        void RenderPage(Page root, Page page, Output output)
+        {
+            for (Element e = page; e != null; e = e.Parent)
+            {
+                if (e is Page p)
+                    foreach (var item in p.ToolbarItems)
+                        output.Numbered("toolbar: " + item.Text + (item.IsEnabled ? "" : " (disabled)"),
+                            item.IsEnabled ? () => ((IMenuItemController)item).Activate() : (Action)null);
+                if (e == root)
+                    break;
+            }
+            var titleView = NavigationPage.GetTitleView(page);
+            if (titleView != null)
+                Walk(titleView, output);
+            Walk(page, output);
+            if (root != Application.Current.MainPage || page.Navigation.NavigationStack.Count > 1)
+                output.Text("(back: returns to the page before)");
+        }
+
+        void RenderDialog(object dialog, Output output)
+        {
+            switch (dialog)
+            {
+                case AlertArguments alert:
+                    output.Text("==== ALERT" + Title(alert.Title) + " ====");
+                    output.Text(alert.Message);
+                    if (alert.Accept != null)
+                        output.Numbered(alert.Accept, () => Close(alert, () => alert.SetResult(true)));
+                    if (alert.Cancel != null)
+                        output.Numbered(alert.Cancel, () => Close(alert, () => alert.SetResult(false)));
+                    break;
+                case ActionSheetArguments sheet:
+                    output.Text("==== CHOOSE" + Title(sheet.Title) + " ====");
+                    var choices = new List<string>();
+                    if (sheet.Destruction != null)
+                        choices.Add(sheet.Destruction);
+                    choices.AddRange(sheet.Buttons ?? Enumerable.Empty<string>());
+                    if (sheet.Cancel != null)
+                        choices.Add(sheet.Cancel);
+                    foreach (var choice in choices)
+                        output.Numbered(choice, () => Close(sheet, () => sheet.SetResult(choice)));
+                    break;
+                case PromptArguments prompt:
+                    output.Text("==== PROMPT" + Title(prompt.Title) + " ====");
+                    output.Text(prompt.Message);
+                    output.Numbered("entry" + Name(prompt.Placeholder) + ": " + _promptTexts[prompt], set: t => _promptTexts[prompt] = t);
+                    output.Numbered(prompt.Accept ?? "OK", () => Close(prompt, () => prompt.SetResult(_promptTexts[prompt])));
+                    output.Numbered(prompt.Cancel ?? "Cancel", () => Close(prompt, () => prompt.SetResult(null)));
+                    break;
+            }
+        }
+
+        void Close(object dialog, Action setResult)
+        {
+            _dialogs.Remove(dialog);
+            if (dialog is PromptArguments prompt)
+                _promptTexts.Remove(prompt);
+            setResult();
+        }
+
+        void CancelDialog(object dialog)
+        {
+            switch (dialog)
+            {
+                case AlertArguments alert:
+                    Close(alert, () => alert.SetResult(false));
+                    break;
+                case ActionSheetArguments sheet:
+                    Close(sheet, () => sheet.SetResult(sheet.Cancel));
+                    break;
+                case PromptArguments prompt:
+                    Close(prompt, () => prompt.SetResult(null));
+                    break;
+            }
+        }
+
+        static string Title(string title) => string.IsNullOrEmpty(title) ? "" : ": " + title;
+
+        static string Name(string name) => string.IsNullOrEmpty(name) ? "" : " \"" + name + "\"";
+
+        static string Disabled(VisualElement element) => element.IsEnabled ? "" : " (disabled)";
+
+        static string SourceName(ImageSource source)
+        {
+            switch (source)
+            {
+                case null: return "(none)";
+                case FileImageSource file: return file.File;
+                case UriImageSource uri: return uri.Uri?.ToString();
+                case FontImageSource font: return font.Glyph;
+                default: return "(" + source.GetType().Name + ")";
+            }
+        }
+
+        static IEnumerable<TapGestureRecognizer> Taps(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>();
+
+        void Walk(Element element, Output output)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+                return;
+            switch (element)
+            {
+                case Label label:
+                    string text = label.FormattedText != null ? label.FormattedText.ToString() : label.Text;
+                    if (Taps(label).Any())
+                        NumberedTap(label, "label: " + text, output);
+                    else
+                        output.Text(text);
+                    return;
+                case Button button:
+                    output.Numbered("button: " + button.Text + Disabled(button), button.IsEnabled ? button.SendClicked : (Action)null);
+                    return;
+                case ImageButton imageButton:
+                    output.Numbered("image button: " + SourceName(imageButton.Source) + Disabled(imageButton),
+                        imageButton.IsEnabled ? imageButton.SendClicked : (Action)null);
+                    return;
+                case Entry entry:
+                    output.Numbered("entry" + Name(entry.Placeholder) + ": " + entry.Text + Disabled(entry), entry.SendCompleted,
+                        Settable(entry, t => entry.Text = t));
+                    return;
+                case Editor editor:
+                    output.Numbered("editor" + Name(editor.Placeholder) + ": " + editor.Text + Disabled(editor), null,
+                        Settable(editor, t => editor.Text = t));
+                    return;
+                case SearchBar searchBar:
+                    output.Numbered("search" + Name(searchBar.Placeholder) + ": " + searchBar.Text + Disabled(searchBar),
+                        searchBar.OnSearchButtonPressed, Settable(searchBar, t => searchBar.Text = t));
+                    return;
+                case Picker picker:
+                    string items = string.Join(" | ", picker.Items.Select((item, i) => i + " " + item));
+                    string selected = picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "";
+                    output.Numbered("picker" + Name(picker.Title) + ": " + selected + Disabled(picker) + "  {" + items + "}",
+                        pick: picker.IsEnabled ? i => picker.SelectedIndex = i : (Action<int>)null);
+                    return;
+                case DatePicker datePicker:
+                    output.Numbered("date: " + datePicker.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + Disabled(datePicker), null,
+                        Settable(datePicker, t => datePicker.Date = DateTime.Parse(t, CultureInfo.InvariantCulture)));
+                    return;
+                case TimePicker timePicker:
+                    output.Numbered("time: " + timePicker.Time.ToString(@"hh\:mm", CultureInfo.InvariantCulture) + Disabled(timePicker), null,
+                        Settable(timePicker, t => timePicker.Time = TimeSpan.Parse(t, CultureInfo.InvariantCulture)));
+                    return;
+                case Switch toggle:
+                    output.Numbered("switch: " + (toggle.IsToggled ? "on" : "off") + Disabled(toggle),
+                        toggle.IsEnabled ? () => toggle.IsToggled = !toggle.IsToggled : (Action)null);
+                    return;
+                case CheckBox checkBox:
+                    output.Numbered("checkbox: " + (checkBox.IsChecked ? "[x]" : "[ ]") + Disabled(checkBox),
+                        checkBox.IsEnabled ? () => checkBox.IsChecked = !checkBox.IsChecked : (Action)null);
+                    return;
+                case RadioButton radio:
+                    output.Numbered("radio: " + (radio.IsChecked ? "(x) " : "( ) ") + radio.Content + Disabled(radio),
+                        radio.IsEnabled ? () => radio.IsChecked = true : (Action)null);
+                    return;
+                case Slider slider:
+                    output.Numbered("slider: " + slider.Value.ToString(CultureInfo.InvariantCulture) + Disabled(slider), null,
+                        Settable(slider, t => slider.Value = double.Parse(t, CultureInfo.InvariantCulture)));
+                    return;
+                case Stepper stepper:
+                    output.Numbered("stepper: " + stepper.Value.ToString(CultureInfo.InvariantCulture) + Disabled(stepper), null,
+                        Settable(stepper, t => stepper.Value = double.Parse(t, CultureInfo.InvariantCulture)));
+                    return;
+                case Image image:
+                    if (Taps(image).Any())
+                        NumberedTap(image, "image: " + SourceName(image.Source), output);
+                    else
+                        output.Text("image: " + SourceName(image.Source));
+                    return;
+                case ActivityIndicator indicator:
+                    if (indicator.IsRunning)
+                        output.Text("(busy)");
+                    return;
+                case ListView listView:
+                    RenderListView(listView, output);
+                    return;
+                case ItemsView itemsView:
+                    RenderItemsView(itemsView, output);
+                    return;
+            }
+            if (element is View view && Taps(view).Any())
+                NumberedTap(view, "tap: " + Summary(view), output);
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                Walk(child, output);
+        }
+
+        static Action<string> Settable(VisualElement element, Action<string> set) => element.IsEnabled ? set : null;
+
+        void NumberedTap(View view, string text, Output output)
+        {
+            output.Numbered(text, view.IsEnabled ? () =>
+            {
+                foreach (var tap in Taps(view).ToList())
+                    tap.SendTapped(view);
+            } : (Action)null);
+        }
+
+        // The texts inside a tappable layout, for its line.
+        string Summary(View view)
+        {
+            var texts = new List<string>();
+            var scratch = new Output { Lines = new List<string>(), Targets = new List<Target>(), Collect = texts };
+            foreach (var child in ((IElementController)view).LogicalChildren)
+                Walk(child, scratch);
+            return string.Join(" | ", texts);
+        }
+
+        void RenderHeader(object header, Output output)
+        {
+            if (header is View view)
+                Walk(view, output);
+            else if (header != null)
+                output.Text(header.ToString());
+        }
+
+        void RenderListView(ListView listView, Output output)
+        {
+            RenderHeader(listView.Header, output);
+            var sources = listView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            var taps = new List<Action>();
+            int listLine = output.Numbered("list", pick: i => taps[i]());
+            var nested = output.Nested(null);
+            for (int g = 0; g < (listView.IsGroupingEnabled ? sources.Count : 1); g++)
+            {
+                var items = sources;
+                if (listView.IsGroupingEnabled)
+                {
+                    items = (sources[g] as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+                    var groupTexts = new List<string>();
+                    RenderTemplated(listView.GroupHeaderTemplate, sources[g], listView, output.Nested(groupTexts));
+                    output.Text("  -- " + (groupTexts.Count > 0 ? string.Join(" | ", groupTexts) : sources[g]?.ToString()) + " --");
+                }
+                for (int i = 0; i < items.Count; i++)
+                {
+                    int group = g, index = i;
+                    object item = items[i];
+                    var texts = new List<string>();
+                    Cell cell = null;
+                    Action tap = () => { if (listView.IsGroupingEnabled) listView.NotifyRowTapped(group, index, cell); else listView.NotifyRowTapped(index, cell); };
+                    taps.Add(tap);
+                    int line = nested.Numbered("", listView.IsEnabled ? tap : null);
+                    cell = RenderTemplated(listView.ItemTemplate, item, listView, nested.Nested(texts)) as Cell;
+                    if (listView.ItemTemplate == null)
+                        texts.Add(item?.ToString());
+                    output.Lines[line] = output.Lines[line] + (Equals(listView.SelectedItem, item) ? "* " : "") + string.Join(" | ", texts);
+                }
+            }
+            output.Lines[listLine] += " (" + taps.Count + " items)";
+            RenderHeader(listView.Footer, output);
+        }
+
+        void RenderItemsView(ItemsView itemsView, Output output)
+        {
+            var selectable = itemsView as SelectableItemsView;
+            var grouped = itemsView as GroupableItemsView;
+            RenderHeader((itemsView as StructuredItemsView)?.Header, output);
+            var sources = itemsView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            var taps = new List<Action>();
+            int listLine = output.Numbered("list", pick: i => taps[i]());
+            var nested = output.Nested(null);
+            bool isGrouped = grouped != null && grouped.IsGrouped;
+            for (int g = 0; g < (isGrouped ? sources.Count : 1); g++)
+            {
+                var items = sources;
+                if (isGrouped)
+                {
+                    items = (sources[g] as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+                    var groupTexts = new List<string>();
+                    RenderTemplated(grouped.GroupHeaderTemplate, sources[g], itemsView, output.Nested(groupTexts));
+                    output.Text("  -- " + (groupTexts.Count > 0 ? string.Join(" | ", groupTexts) : sources[g]?.ToString()) + " --");
+                }
+                foreach (var item in items)
+                {
+                    var texts = new List<string>();
+                    Action tap = null;
+                    if (selectable != null && selectable.SelectionMode == SelectionMode.Single)
+                        tap = () => selectable.SelectedItem = item;
+                    else if (selectable != null && selectable.SelectionMode == SelectionMode.Multiple)
+                        tap = () =>
+                        {
+                            if (!selectable.SelectedItems.Remove(item))
+                                selectable.SelectedItems.Add(item);
+                        };
+                    taps.Add(tap ?? (() => { }));
+                    bool isSelected = selectable != null && (Equals(selectable.SelectedItem, item) || (selectable.SelectedItems?.Contains(item) ?? false));
+                    int line = nested.Numbered("", itemsView.IsEnabled ? tap : null);
+                    RenderTemplated(itemsView.ItemTemplate, item, itemsView, nested.Nested(texts));
+                    if (itemsView.ItemTemplate == null)
+                        texts.Add(item?.ToString());
+                    output.Lines[line] = output.Lines[line] + (isSelected ? "* " : "") + string.Join(" | ", texts);
+                }
+            }
+            output.Lines[listLine] += " (" + taps.Count + " items)";
+            if (sources.Count == 0)
+                RenderHeader(itemsView.EmptyView, output);
+            RenderHeader((itemsView as StructuredItemsView)?.Footer, output);
+        }
+
+        // Makes an item's cell/view from its template (as the platform does) and prints it.
+        object RenderTemplated(DataTemplate template, object item, Element container, Output output)
+        {
+            if (template is DataTemplateSelector selector)
+                template = selector.SelectTemplate(item, container);
+            if (template == null)
+                return null;
+            var content = template.CreateContent();
+            if (content is Element element)
+            {
+                element.Parent = container;
+                element.BindingContext = item;
+            }
+            switch (content)
+            {
+                case TextCell textCell:
+                    output.Text(textCell.Text);
+                    output.Text(textCell.Detail);
+                    break;
+                case SwitchCell switchCell:
+                    output.Text(switchCell.Text);
+                    output.Numbered("switch: " + (switchCell.On ? "on" : "off"), () => switchCell.On = !switchCell.On);
+                    break;
+                case EntryCell entryCell:
+                    output.Text(entryCell.Label);
+                    output.Numbered("entry" + Name(entryCell.Placeholder) + ": " + entryCell.Text, null, t => entryCell.Text = t);
+                    break;
+                case ViewCell viewCell:
+                    if (viewCell.View != null)
+                        Walk(viewCell.View, output);
+                    break;
+                case View view:
+                    Walk(view, output);
+                    break;
+            }
+            return content;
+        }
+
+        public string Execute(string command)
+        {
+            var words = (command ?? "").Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0 || words[0] == "quit")
+                return null;
+            try
+            {
+                if (words[0] == "back")
+                    return Back();
+                if (words.Length < 2 || !int.TryParse(words[1], out int number) || number < 1 || number > _targets.Count)
+                    return words[0] == "tap" || words[0] == "set" || words[0] == "pick" ? "?? no element " + (words.Length > 1 ? words[1] : "") : Usage;
+                var target = _targets[number - 1];
+                switch (words[0])
+                {
+                    case "tap":
+                        if (target.Tap == null)
+                            return "?? element " + number + " cannot be tapped";
+                        target.Tap();
+                        return null;
+                    case "set":
+                        if (target.Set == null)
+                            return "?? element " + number + " cannot be set";
+                        target.Set(words.Length > 2 ? words[2] : "");
+                        return null;
+                    case "pick":
+                        if (target.Pick == null)
+                            return "?? element " + number + " has nothing to pick";
+                        if (words.Length < 3 || !int.TryParse(words[2], out int index) || index < 0)
+                            return "?? pick N i: i is the item's number (from 0)";
+                        target.Pick(index);
+                        return null;
+                    default:
+                        return Usage;
+                }
+            }
+            catch (Exception e)
+            {
+                System.Console.Error.WriteLine(e);
+                return "!! " + e.GetType().Name + ": " + e.Message;
+            }
+        }
+
+        string Back()
+        {
+            if (_dialogs.Count > 0)
+            {
+                CancelDialog(_dialogs[0]);
+                return null;
+            }
+            var root = DisplayedRoot();
+            if (root == null)
+                return "?? no page";
+            if (root.SendBackButtonPressed())
+                return null;
+            if (root != Application.Current.MainPage)
+            {
+                Application.Current.MainPage.Navigation.PopModalAsync();
+                return null;
+            }
+            return "?? at the first page";
+        }
+    }
+}
