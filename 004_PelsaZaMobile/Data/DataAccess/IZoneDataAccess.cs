@@ -11,5 +11,9 @@ namespace PelsaZa.Data.Mobile.Repository.DataAccess
         /// The zone with the id; null when none.
         /// </summary>
         Task<Zones> GetZone(Guid zoneUid);
+        /// <summary>
+        /// The active zones of the location (all active zones for Guid.Empty), by name.
+        /// </summary>
+        Task<List<Zones>> GetActiveZones(Guid locationUid);
     }
 }
