@@ -1,5 +1,6 @@
 // Stand-in for the Acr.UserDialogs library: the dialogs the app calls (not the real library).
-// Alerts and action sheets go out as Xamarin.Forms page alerts, which the phone stand-in shows;
+// Alerts and action sheets go out as Xamarin.Forms page alerts (the MessagingCenter signals a
+// platform listens to), which the phone stand-in shows;
 // the loading text and toasts are kept here for the phone's text screen to show.
 using System;
 using System.Collections.Generic;
@@ -7,6 +8,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace Acr.UserDialogs
 {
@@ -102,7 +104,9 @@ namespace Acr.UserDialogs
 
         public Task AlertAsync(string message, string title = null, string okText = null, CancellationToken? cancelToken = null)
         {
-            return AlertPage.DisplayAlert(title, message, okText ?? "OK");
+            var args = new AlertArguments(title, message, null, okText ?? "OK");
+            MessagingCenter.Send(AlertPage, "Xamarin.SendAlert", args);
+            return args.Result.Task;
         }
 
         public void ShowLoading(string title = null, MaskType? maskType = null)
@@ -135,12 +139,14 @@ namespace Acr.UserDialogs
 
         public Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons)
         {
-            return AlertPage.DisplayActionSheet(title, cancel, destructive, buttons);
+            var args = new ActionSheetArguments(title, cancel, destructive, buttons);
+            MessagingCenter.Send(AlertPage, "Xamarin.SendActionSheet", args);
+            return args.Result.Task;
         }
 
         async void RunActionSheet(ActionSheetConfig config)
         {
-            string choice = await AlertPage.DisplayActionSheet(config.Title, config.Cancel?.Text, null,
+            string choice = await ActionSheetAsync(config.Title, config.Cancel?.Text, null, null,
                 config.Options.Select(o => o.Text).ToArray());
             var option = config.Options.FirstOrDefault(o => o.Text == choice)
                 ?? (choice == config.Cancel?.Text ? config.Cancel : null);

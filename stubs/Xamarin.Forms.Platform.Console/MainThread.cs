@@ -49,13 +49,16 @@ namespace Xamarin.Forms.Platform.Console
             return result;
         }
 
-        /// <summary>Waits until the queue has been empty and the thread idle for quietMs (at most maxMs).</summary>
-        public void Settle(int quietMs, int maxMs)
+        /// <summary>
+        /// Waits until the queue has been empty and the thread idle for quietMs, and busy() is false
+        /// (at most maxMs).
+        /// </summary>
+        public void Settle(int quietMs, int maxMs, Func<bool> busy)
         {
             long start = _clock.ElapsedMilliseconds;
             while (_clock.ElapsedMilliseconds - start < maxMs)
             {
-                if (!_busy && _queue.Count == 0 && _clock.ElapsedMilliseconds - Interlocked.Read(ref _lastActivity) >= quietMs)
+                if (!_busy && _queue.Count == 0 && !busy() && _clock.ElapsedMilliseconds - Interlocked.Read(ref _lastActivity) >= quietMs)
                     return;
                 Thread.Sleep(5);
             }

@@ -64,11 +64,14 @@ namespace Xamarin.Forms.Platform.Console
             return message == null ? screen : message + Environment.NewLine + screen;
         }
 
-        /// <summary>Waits until the main thread is idle and returns the text screen.</summary>
+        /// <summary>
+        /// Waits until the main thread is idle (and no loading message is shown, unless a dialog is
+        /// open) and returns the text screen.
+        /// </summary>
         public static string Screen()
         {
             Init();
-            _main.Settle(SettleMilliseconds, MaxSettleMilliseconds);
+            _main.Settle(SettleMilliseconds, MaxSettleMilliseconds, () => _screen.Busy);
             return _main.Invoke(() => _screen.Render());
         }
 

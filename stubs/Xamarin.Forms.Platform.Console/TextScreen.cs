@@ -107,11 +107,20 @@ namespace Xamarin.Forms.Platform.Console
             }
         }
 
-        // What a platform does as pages come and go: Appearing/Disappearing.
+        /// <summary>True while a loading message is shown and no dialog waits for the user.</summary>
+        public bool Busy => _dialogCount == 0 && (UserDialogs.Instance as UserDialogsImpl)?.LoadingText != null;
+
+        volatile int _dialogCount;
+
+        // What a platform does as pages come and go: Appearing/Disappearing, and marking the pages
+        // shown as having a platform (a page holds back its alerts until then).
         public void UpdateAppearing()
         {
+            _dialogCount = _dialogs.Count;
             var root = DisplayedRoot();
             var leaf = Leaf(root);
+            for (Element e = leaf; e is Page page; e = e == root ? null : e.Parent)
+                page.IsPlatformEnabled = true;
             if (root != _shownRoot)
             {
                 _shownRoot?.SendDisappearing();
@@ -205,7 +214,11 @@ namespace Xamarin.Forms.Platform.Console
                     output.Text("==== PROMPT" + Title(prompt.Title) + " ====");
                     output.Text(prompt.Message);
                     output.Numbered("entry" + Name(prompt.Placeholder) + ": " + _promptTexts[prompt], set: t => _promptTexts[prompt] = t);
-                    output.Numbered(prompt.Accept ?? "OK", () => Close(prompt, () => prompt.SetResult(_promptTexts[prompt])));
+                    output.Numbered(prompt.Accept ?? "OK", () =>
+                    {
+                        string text = _promptTexts[prompt];
+                        Close(prompt, () => prompt.SetResult(text));
+                    });
                     output.Numbered(prompt.Cancel ?? "Cancel", () => Close(prompt, () => prompt.SetResult(null)));
                     break;
             }
