@@ -20,6 +20,9 @@ namespace PelsaZa.Data.Mobile.Repository.DataAccess
         /// Stores the motor assist with its signature row (personnelName: the officer who made it).
         /// </summary>
         Task<bool> InsertMAPP(MAPP mapp, MAPP_Signatures signature, string personnelName);
+        /// <summary>
+        /// Stores the changed motor assist; one with an outcome (mapp_act_uid) is no longer active.
+        /// </summary>
         Task<bool> UpdateMAPP(MAPP mapp);
     }
 }
