@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using Xamarin.Forms;
+
+namespace PelsaZa.Enforcement.Views
+{
+    /// <summary>
+    /// The app's first page: the top-level screens (Search, History, Assistance, Complaint).
+    /// </summary>
+    public partial class MainMenu : ContentPage
+    {
+        /// <summary>
+        /// The view model of the screen each entry opens. An entry joins by naming its view model
+        /// here, e.g. { "Complaint", typeof(ViewModels.ComplaintViewModel) }; until then a tap on
+        /// it does nothing.
+        /// </summary>
+        static readonly Dictionary<string, Type> Screens = new Dictionary<string, Type>
+        {
+        };
+
+        public MainMenu()
+        {
+            InitializeComponent();
+        }
+
+        async void OpenScreen(object sender, EventArgs e)
+        {
+            if (!Screens.TryGetValue((string)((Button)sender).CommandParameter, out Type viewModelType))
+                return;
+            // The one place a menu entry opens its page:
+            // await Navigation.PushAsync(PelsaZa.Mobile.UI.Factories.PageFactory.CreatePage(viewModelType));
+        }
+    }
+}
