@@ -12,6 +12,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace HoneywellPrinter
@@ -50,7 +51,7 @@ namespace HoneywellPrinter
             try {
                 while (true) {
                     var client = await listener.AcceptTcpClientAsync();
-                    _ = Task.Run(() => Serve(client));
+                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             } catch (ObjectDisposedException) {
             } catch (SocketException) {
