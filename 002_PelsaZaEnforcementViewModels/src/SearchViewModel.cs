@@ -637,6 +637,7 @@ namespace PelsaZa.Enforcement.ViewModels
                 SearchButtonText = AppResources.SearchButtonText;
                 SearchCommand = new Command(Search);
             }
+            NotifyPropertyChanged(m => m.SearchCommand);
 
             ClearErrors();
         }

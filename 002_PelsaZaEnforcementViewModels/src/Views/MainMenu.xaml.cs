@@ -16,6 +16,7 @@ namespace PelsaZa.Enforcement.Views
         /// </summary>
         static readonly Dictionary<string, Type> Screens = new Dictionary<string, Type>
         {
+            { "Search", typeof(ViewModels.SearchViewModel) },
         };
 
         public MainMenu()
@@ -27,8 +28,7 @@ namespace PelsaZa.Enforcement.Views
         {
             if (!Screens.TryGetValue((string)((Button)sender).CommandParameter, out Type viewModelType))
                 return;
-            // The one place a menu entry opens its page:
-            // await Navigation.PushAsync(PelsaZa.Mobile.UI.Factories.PageFactory.CreatePage(viewModelType));
+            await Navigation.PushAsync(PelsaZa.Mobile.UI.Factories.PageFactory.CreatePage(viewModelType));
         }
     }
 }
