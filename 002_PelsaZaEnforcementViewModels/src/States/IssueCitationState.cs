@@ -64,7 +64,14 @@ namespace PelsaZa.Enforcement.ViewModels
                     LocationValidationResult locationResult = _validator.ValidateLocation(selections);
                     // A location that needs vehicle details the vehicle lacks sends the officer
                     // back to the vehicle step.
-                    Move(locationResult.IsValid, locationResult.InvalidVehicle ? ScreenState.Vehicle : target);
+                    if (locationResult.InvalidVehicle)
+                    {
+                        Move(true, ScreenState.Vehicle);
+                    }
+                    else
+                    {
+                        Move(locationResult.IsValid, target);
+                    }
                     MessagingCenter.Send(this, "LocationValidationResult", locationResult);
                     break;
                 case ScreenState.Images:
