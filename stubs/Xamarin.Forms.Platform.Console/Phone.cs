@@ -90,6 +90,22 @@ namespace Xamarin.Forms.Platform.Console
             return screen;
         }
 
+        /// <summary>
+        /// The number of the first element on the screen whose line contains text (e.g.
+        /// Execute("tap " + NumberOf("button: Search"))); throws if there is none.
+        /// </summary>
+        public static int NumberOf(string text)
+        {
+            foreach (var line in Screen().Split('\n'))
+            {
+                string trimmed = line.Trim();
+                int close = trimmed.IndexOf("] ", StringComparison.Ordinal);
+                if (trimmed.StartsWith("[") && close > 0 && trimmed.Contains(text))
+                    return int.Parse(trimmed.Substring(1, close - 1));
+            }
+            throw new InvalidOperationException("No element shows \"" + text + "\":" + Environment.NewLine + Screen());
+        }
+
         /// <summary>Runs an action on the phone's main thread and waits for it.</summary>
         public static void Invoke(Action action)
         {

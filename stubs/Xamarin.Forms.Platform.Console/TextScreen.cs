@@ -137,6 +137,20 @@ namespace Xamarin.Forms.Platform.Console
 
         public string Render()
         {
+            try
+            {
+                return RenderScreen();
+            }
+            catch (Exception e)
+            {
+                // E.g. a list changed by another thread while it was printed: print again later.
+                System.Console.Error.WriteLine(e);
+                return "!! the screen could not be printed: " + e.GetType().Name + ": " + e.Message;
+            }
+        }
+
+        string RenderScreen()
+        {
             UpdateAppearing();
             var output = new Output { Lines = new List<string>(), Targets = new List<Target>() };
             var root = DisplayedRoot();
@@ -400,7 +414,8 @@ namespace Xamarin.Forms.Platform.Console
                 {
                     items = (sources[g] as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
                     var groupTexts = new List<string>();
-                    RenderTemplated(listView.GroupHeaderTemplate, sources[g], listView, output.Nested(groupTexts));
+                    // The header cell ListView makes (GroupHeaderTemplate, else GroupDisplayBinding).
+                    RenderContent(((ITemplatedItemsList<Cell>)listView.TemplatedItems).GetGroup(g)?.HeaderContent, output.Nested(groupTexts));
                     output.Text("  -- " + (groupTexts.Count > 0 ? string.Join(" | ", groupTexts) : sources[g]?.ToString()) + " --");
                 }
                 for (int i = 0; i < items.Count; i++)
@@ -482,6 +497,12 @@ namespace Xamarin.Forms.Platform.Console
                 element.Parent = container;
                 element.BindingContext = item;
             }
+            RenderContent(content, output);
+            return content;
+        }
+
+        void RenderContent(object content, Output output)
+        {
             switch (content)
             {
                 case TextCell textCell:
@@ -504,7 +525,6 @@ namespace Xamarin.Forms.Platform.Console
                     Walk(view, output);
                     break;
             }
-            return content;
         }
 
         public string Execute(string command)
