@@ -17,6 +17,8 @@ namespace PelsaZa.Enforcement.Views
         static readonly Dictionary<string, Type> Screens = new Dictionary<string, Type>
         {
             { "Search", typeof(ViewModels.SearchViewModel) },
+            { "Assistance", typeof(ViewModels.AssistanceViewModel) },
+            { "Complaint", typeof(ViewModels.ComplaintViewModel) },
         };
 
         public MainMenu()
