@@ -19,6 +19,8 @@ namespace Xamarin.Forms.Platform.Console
         readonly List<object> _dialogs = new List<object>();
         readonly Dictionary<PromptArguments, string> _promptTexts = new Dictionary<PromptArguments, string>();
         readonly List<string> _notices = new List<string>();
+        // Toasts and notices stay on the screen until the next command.
+        readonly List<string> _shown = new List<string>();
         List<Target> _targets = new List<Target>();
         Page _shownRoot;
         Page _shownLeaf;
@@ -161,17 +163,16 @@ namespace Xamarin.Forms.Platform.Console
                 + (modal ? " (modal)" : "") + " ====");
             lock (_notices)
             {
-                foreach (var notice in _notices)
-                    output.Text(notice);
+                _shown.AddRange(_notices);
                 _notices.Clear();
             }
-            if (UserDialogs.Instance is UserDialogsImpl dialogs)
-            {
-                if (dialogs.LoadingText != null)
-                    output.Text("LOADING: " + dialogs.LoadingText);
-                foreach (var toast in dialogs.TakeToasts())
-                    output.Text("TOAST: " + toast);
-            }
+            var dialogs = UserDialogs.Instance as UserDialogsImpl;
+            if (dialogs != null)
+                _shown.AddRange(dialogs.TakeToasts().Select(toast => "TOAST: " + toast));
+            foreach (var line in _shown)
+                output.Text(line);
+            if (dialogs?.LoadingText != null)
+                output.Text("LOADING: " + dialogs.LoadingText);
 
             if (_dialogs.Count > 0)
                 RenderDialog(_dialogs[0], output);
@@ -532,6 +533,7 @@ namespace Xamarin.Forms.Platform.Console
             var words = (command ?? "").Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0 || words[0] == "quit")
                 return null;
+            _shown.Clear();
             try
             {
                 if (words[0] == "back")
