@@ -60,7 +60,7 @@ namespace PelsaZa.Mobile.Services
                     row.Violations = new List<Cit_Violation_Codes_Ref> { violation };
                     row.Attachments = first ? citation.Attachments : new List<Cit_Attachments>();
                     row.cit_ticket_number = await _citationDataAccess.GetNextTicketNumber();
-                    if (await _citationDataAccess.InsertCitation(row))
+                    if (row.cit_ticket_number != null && await _citationDataAccess.InsertCitation(row))
                     {
                         ticketNumbers.Add(row.cit_ticket_number);
                     }
