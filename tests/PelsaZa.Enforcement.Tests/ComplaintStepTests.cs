@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using PelsaZa.Enforcement.ViewModels;
-using Xamarin.Forms;
 using Xunit;
 
 namespace PelsaZa.Enforcement.Tests
@@ -8,43 +6,28 @@ namespace PelsaZa.Enforcement.Tests
     public class ComplaintStepTests
     {
         [Fact]
-        public void StepsSendTheirMessages_ContactIsChecked_ResetStartsOver()
+        public void IncidentAndCommentsPass_ContactIsChecked_CompleteAfterTheLast_ResetStartsOver()
         {
-            var state = new ComplaintState(new ComplaintValidator());
-            var selections = new ComplaintSelections();
-            var sent = new List<string>();
-            var listener = new object();
-            foreach (string name in new[] { "ComplaintStateChanged", "CommentsStateChanged", "CompleteStateChanged" })
-            {
-                MessagingCenter.Subscribe<ComplaintState>(listener, name, s => sent.Add(name));
-            }
-            MessagingCenter.Subscribe<ComplaintState, ContactValidationResult>(listener, "ContactValidationResult",
-                (s, r) => sent.Add(r.IsValid ? "contact valid" : "contact invalid"));
-            try
-            {
-                state.SetState(ComplaintState.ScreenState.Contact, selections, true);
-                Assert.True(state.GetVisibility().ContactExpanded);
-                state.SetState(ComplaintState.ScreenState.Comments, selections, true);
-                Assert.True(state.GetVisibility().ContactExpanded);
-                selections.ContactName = "Ann Lee";
-                state.SetState(ComplaintState.ScreenState.Comments, selections, true);
-                Assert.True(state.GetVisibility().CommentsExpanded);
-                Assert.False(state.ComplaintComplete);
-                state.SetState(ComplaintState.ScreenState.Complete, selections, true);
-                Assert.True(state.GetVisibility().CompleteExpanded && state.ComplaintComplete);
-                Assert.Equal(new[] { "ComplaintStateChanged", "contact invalid", "contact valid", "CommentsStateChanged",
-                    "CompleteStateChanged" }, sent);
+            var vm = new ComplaintViewModel(new ComplaintState(new ComplaintValidator()), null, new FakeNotifications());
+            vm.ToggleContactCommand.Execute(null);
+            Assert.True(vm.ShowContact && !vm.ShowComplaint);
+            Assert.Equal("valid.png", vm.ComplaintStepIcon);
 
-                state.ResetState();
-                Assert.True(state.GetVisibility().ComplaintExpanded && !state.ComplaintComplete);
-            }
-            finally
-            {
-                MessagingCenter.Unsubscribe<ComplaintState>(listener, "ComplaintStateChanged");
-                MessagingCenter.Unsubscribe<ComplaintState>(listener, "CommentsStateChanged");
-                MessagingCenter.Unsubscribe<ComplaintState>(listener, "CompleteStateChanged");
-                MessagingCenter.Unsubscribe<ComplaintState, ContactValidationResult>(listener, "ContactValidationResult");
-            }
+            vm.ToggleCommentsCommand.Execute(null);
+            Assert.True(vm.ShowContact && vm.NameErrorIsVisible);
+            Assert.Equal("invalid.png", vm.ContactStepIcon);
+            vm.ContactName = "Ann Lee";
+            vm.ToggleCommentsCommand.Execute(null);
+            Assert.True(vm.ShowComments && !vm.NameErrorIsVisible);
+            Assert.False(vm.ComplaintComplete);
+
+            vm.ToggleCompleteCommand.Execute(null);
+            Assert.True(vm.ShowComplete && vm.ComplaintComplete);
+            Assert.Equal("valid.png", vm.CommentsStepIcon);
+
+            vm.ResetCommand.Execute(null);
+            Assert.True(vm.ShowComplaint && !vm.ShowComplete && !vm.ComplaintComplete);
+            Assert.Equal(string.Empty, vm.ContactName);
         }
     }
 }
