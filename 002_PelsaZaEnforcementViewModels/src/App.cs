@@ -1,4 +1,8 @@
+using System.Linq;
+using Autofac;
 using PelsaZa.Enforcement.Views;
+using PelsaZa.Mobile.DI;
+using PelsaZa.Mobile.Services;
 using Xamarin.Forms;
 
 namespace PelsaZa.Enforcement
@@ -15,9 +19,33 @@ namespace PelsaZa.Enforcement
             SettingsPath = settingsPath;
             Resources.Add("errorColor", Color.Red);
 
-            // Container: build AppContainer.Container (Autofac) here, before any page is made.
+            if (settingsPath != null)
+            {
+                SettingsService.SettingsPath = settingsPath;
+            }
+            AppContainer.Container = BuildContainer();
 
             MainPage = new NavigationPage(new MainMenu());
+            AppContainer.Container.Resolve<ILookupService>().LoadLookups();
+        }
+
+        /// <summary>
+        /// Services, data access, helpers and managers are one instance each for the app; view
+        /// models, states and validators are made anew for each page.
+        /// </summary>
+        static IContainer BuildContainer()
+        {
+            var builder = new ContainerBuilder();
+            var mobile = typeof(ApplicationInfo).Assembly;
+            string[] shared = { "Service", "DataAccess", "DataAccessWeb", "Helper", "Manager", "ApplicationInfo", "DeviceDatabase" };
+            string[] perPage = { "ViewModel", "State", "Validator" };
+            builder.RegisterAssemblyTypes(mobile)
+                .Where(t => shared.Any(t.Name.EndsWith))
+                .AsImplementedInterfaces().AsSelf().SingleInstance();
+            builder.RegisterAssemblyTypes(mobile, typeof(App).Assembly)
+                .Where(t => perPage.Any(t.Name.EndsWith))
+                .AsImplementedInterfaces().AsSelf();
+            return builder.Build();
         }
 
         /// <summary>The settings file the program was started with, null for the defaults.</summary>
