@@ -40,12 +40,16 @@ namespace Xamarin.Forms.Platform.Console
             }
         }
 
-        /// <summary>Creates the application on the main thread, starts it and returns the first screen.</summary>
+        /// <summary>
+        /// Creates the application on the main thread, starts it and returns the first screen. What an
+        /// app started before left on the screen (dialogs, toasts, loading message) is cleared first.
+        /// </summary>
         public static string Start(Func<Application> createApp)
         {
             Init();
             Invoke(() =>
             {
+                _screen.Reset();
                 createApp().SendStart();
             });
             return Screen();

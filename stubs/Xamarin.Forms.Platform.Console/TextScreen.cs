@@ -72,6 +72,18 @@ namespace Xamarin.Forms.Platform.Console
             }));
         }
 
+        // A new app starts: what the last one left open goes.
+        public void Reset()
+        {
+            while (_dialogs.Count > 0)
+                CancelDialog(_dialogs[0]);
+            _shown.Clear();
+            lock (_notices)
+                _notices.Clear();
+            (UserDialogs.Instance as UserDialogsImpl)?.TakeToasts();
+            UserDialogs.Instance.HideLoading();
+        }
+
         public void AddNotice(string text)
         {
             lock (_notices)
@@ -366,31 +378,30 @@ namespace Xamarin.Forms.Platform.Console
                     RenderItemsView(itemsView, output);
                     return;
             }
+            var children = ((IElementController)element).LogicalChildren.ToList();
             if (element is View view && Taps(view).Any())
-                NumberedTap(view, "tap: " + Summary(view), output);
-            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+            {
+                // A tappable layout: one numbered line with the texts inside it.
+                var texts = new List<string>();
+                int line = NumberedTap(view, "tap: ", output);
+                foreach (var child in children)
+                    Walk(child, output.Nested(texts));
+                output.Lines[line] += string.Join(" | ", texts);
+                return;
+            }
+            foreach (var child in children)
                 Walk(child, output);
         }
 
         static Action<string> Settable(VisualElement element, Action<string> set) => element.IsEnabled ? set : null;
 
-        void NumberedTap(View view, string text, Output output)
+        int NumberedTap(View view, string text, Output output)
         {
-            output.Numbered(text, view.IsEnabled ? () =>
+            return output.Numbered(text, view.IsEnabled ? () =>
             {
                 foreach (var tap in Taps(view).ToList())
                     tap.SendTapped(view);
             } : (Action)null);
-        }
-
-        // The texts inside a tappable layout, for its line.
-        string Summary(View view)
-        {
-            var texts = new List<string>();
-            var scratch = new Output { Lines = new List<string>(), Targets = new List<Target>(), Collect = texts };
-            foreach (var child in ((IElementController)view).LogicalChildren)
-                Walk(child, scratch);
-            return string.Join(" | ", texts);
         }
 
         void RenderHeader(object header, Output output)
