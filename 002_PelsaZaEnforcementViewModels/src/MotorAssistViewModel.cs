@@ -960,8 +960,8 @@ namespace PelsaZa.Enforcement.ViewModels
                 mapp_uid = newMappEntry.mapp_UID
             };
 
-            // InsertMAPP reports success as a bool. On true the page is popped and the finish
-            // screen opens with the new assist; on false a toast
+            // InsertMAPP reports success as a bool. On true the finish screen opens with the new
+            // assist and the page beneath it is popped; on false a toast
             // is shown and the page stays open with the entered data, so the save can be tried
             // again.
             var mappInserted = await _mappDataAccess.InsertMAPP(newMappEntry, mappSignature, _applicationInfo.Personnel.psnl_full_name);
@@ -969,8 +969,8 @@ namespace PelsaZa.Enforcement.ViewModels
             if (mappInserted)
             {
                 _notificationService.DisplayToast(AppResources.MotorAssistSaveMessage);
-                await Navigation.PopAsync();
                 await Navigation.PushModalAsync(Mobile.UI.Factories.PageFactory.CreatePage(typeof(FinishMotorAssistViewModel)));
+                await Navigation.PopAsync();
                 MessagingCenter.Send(this, "LoadMotorAssist", newMappEntry);
             }
             else
