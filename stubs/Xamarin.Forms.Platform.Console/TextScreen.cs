@@ -22,6 +22,7 @@ namespace Xamarin.Forms.Platform.Console
         // Toasts and notices stay on the screen until the next command.
         readonly List<string> _shown = new List<string>();
         List<Target> _targets = new List<Target>();
+        volatile int _dialogCount;
         Page _shownRoot;
         Page _shownLeaf;
 
@@ -123,8 +124,6 @@ namespace Xamarin.Forms.Platform.Console
 
         /// <summary>True while a loading message is shown and no dialog waits for the user.</summary>
         public bool Busy => _dialogCount == 0 && (UserDialogs.Instance as UserDialogsImpl)?.LoadingText != null;
-
-        volatile int _dialogCount;
 
         // What a platform does as pages come and go: Appearing/Disappearing, and marking the pages
         // shown as having a platform (a page holds back its alerts until then).
