@@ -17,6 +17,7 @@ namespace PelsaZa.Enforcement.Views
         static readonly Dictionary<string, Type> Screens = new Dictionary<string, Type>
         {
             { "Search", typeof(ViewModels.SearchViewModel) },
+            { "History", typeof(ViewModels.HistoryViewModel) },
             { "Assistance", typeof(ViewModels.AssistanceViewModel) },
             { "Complaint", typeof(ViewModels.ComplaintViewModel) },
         };

@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PelsaZa.Enforcement.Views
+{
+    /// <summary>
+    /// The page of VehicleDetailsViewModel: the vehicle a search found, with a citation, a
+    /// sticker and a motor assist to start for it.
+    /// </summary>
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class VehicleDetails : ContentPage
+    {
+        public VehicleDetails()
+        {
+            InitializeComponent();
+        }
+    }
+}
