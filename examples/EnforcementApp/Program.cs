@@ -1,5 +1,7 @@
 using System;
+using PelsaZa.Data.Mobile.Repository;
 using PelsaZa.Enforcement;
+using PelsaZa.Mobile.Services;
 using Xamarin.Forms.Platform.Console;
 
 namespace EnforcementApp
@@ -13,6 +15,12 @@ namespace EnforcementApp
         public static void Main(string[] args)
         {
             string settingsPath = args.Length > 0 ? args[0] : null;
+            if (settingsPath != null)
+            {
+                SettingsService.SettingsPath = settingsPath;
+            }
+            // An empty device database is created and loaded from seed.json beside the program.
+            DatabaseSeeder.SeedIfEmpty(new SettingsService());
             Phone.Init();
             Phone.Start(() => new App(settingsPath));
             Phone.Run(Console.In, Console.Out, Console.IsInputRedirected);
