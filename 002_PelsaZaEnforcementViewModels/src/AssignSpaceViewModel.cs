@@ -148,6 +148,7 @@ namespace PelsaZa.Enforcement.ViewModels
 
                 MessagingCenter.Send(this, "AssignSpace", _assignSpaceMessage);
 
+                IsBusy = false;
                 HideAssignSpace();
             }
 
