@@ -23,7 +23,7 @@ namespace PelsaZa.Mobile.Data.Tests
             Assert.True(DatabaseSeeder.SeedIfEmpty(_db.Settings, TempDatabase.SeedPath));
             Assert.True(File.Exists(Path.Combine(_db.Folder, "test.db3")));
             int zones = _db.Count<Zones>();
-            Assert.Equal(2, zones);
+            Assert.Equal(3, zones);
             Assert.True(_db.Count<States_Ref>() > 0 && _db.Count<Permits>() > 0 && _db.Count<Boot_Tow>() > 0);
 
             Assert.False(DatabaseSeeder.SeedIfEmpty(_db.Settings, TempDatabase.SeedPath));
