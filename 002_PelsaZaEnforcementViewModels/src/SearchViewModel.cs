@@ -780,6 +780,7 @@ namespace PelsaZa.Enforcement.ViewModels
                 UserDialogs.Instance.ShowLoading(AppResources.LoadingMessage);
 
                 IdentifierErrorIsVisible = false;
+                _applicationInfo.IsNonParking = true;
 
                 Page page = PageFactory.CreatePage(typeof(IssueCitationViewModel));
                 await Navigation.PushAsync(page);
@@ -792,7 +793,7 @@ namespace PelsaZa.Enforcement.ViewModels
                     Veh_uid = Guid.NewGuid(),
                     Hit_uid = Guid.NewGuid(),
                     ReadTime = DateTime.Now,
-                    Plate = PlateNumber,
+                    Plate = NonParkingIdentifier,
                     State = SelectedState.State_display_name,
                     State_Id = SelectedState.State_id
                 });

@@ -115,6 +115,8 @@ namespace PelsaZa.Mobile.Services
         {
             VehicleInfo vehicle = parameters.Vehicle;
             vehicle.ZoneUid = parameters.Zone?.pr_uid ?? vehicle.ZoneUid;
+            // A searched vehicle is a parking citation; only the non-parking start sets it true.
+            _applicationInfo.IsNonParking = false;
             _applicationInfo.CurrentChalk = await _vehicleDataAccess.GetActiveTireChalk(vehicle.Plate, vehicle.State_Id);
             MessagingCenter.Send<ISearchService, VehicleInfo>(this, "NavigateToVehicleDetails", vehicle);
         }
