@@ -70,6 +70,9 @@ namespace PelsaZa.App.Tests
                 Assert.True(loaded.Wait(20000), "the lookups are loaded");
                 MessagingCenter.Unsubscribe<ILookupService>(this, "LookupsLoaded");
             }
+            // the first poll of the shared permit hits is in before any screen shows the title bar
+            var hits = AppContainer.Container.Resolve<ISharedPermitHitsService>();
+            SpinWait.SpinUntil(() => hits.GetSharedPermitHits().Any(), 20000);
         }
 
         public string PrinterOutput => Path.Combine(Folder, "printed.txt");

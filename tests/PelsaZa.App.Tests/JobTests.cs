@@ -3,7 +3,10 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using PelsaZa.Data.Model;
+using Autofac;
 using PelsaZa.Enforcement.Views;
+using PelsaZa.Mobile.DI;
+using PelsaZa.Mobile.Services;
 using PelsaZa.Mobile.Localization;
 using Xamarin.Forms.Platform.Console;
 using Xunit;
@@ -56,6 +59,35 @@ namespace PelsaZa.App.Tests
 
             string details = Phone.WaitFor("Permit Information");
             Assert.True(Shows("Civic") && Shows("White") && Shows("A-1001"), details);
+        }
+
+        [Fact]
+        public void Search_LocationChoice_SetsItsStateShowsItsNotesAndOffersItsZones()
+        {
+            var settings = AppContainer.Container.Resolve<ISettingsService>();
+            settings.SetSetting("FilterByLocation", true);
+            try
+            {
+                Open("Search");
+                Choose("Location filtering", "East Campus");
+                string zones = Phone.WaitFor("Zone B");
+                Assert.DoesNotContain("Zone A", zones);
+                Tap("Zone B");
+                Assert.True(Shows("East Campus") && Shows("Arizona"), Phone.Screen());
+
+                Choose("Location filtering", "Main Campus");
+                Phone.WaitFor("Report broken meters to dispatch.");
+                Tap("button: Close");
+                Phone.WaitFor("] Zone A");
+                Tap("] Zone A");
+                Phone.WaitFor("ALERT: Zone A");
+                Tap("] OK");
+                Assert.True(Shows("Main Campus") && Shows("California") && Shows("Zone A"), Phone.Screen());
+            }
+            finally
+            {
+                settings.SetSetting("FilterByLocation", false);
+            }
         }
 
         [Fact]
@@ -139,7 +171,7 @@ namespace PelsaZa.App.Tests
             Tap("button: Issue Citation");
             Phone.WaitFor("Permit Information");
 
-            var citation = Assert.Single((await app.Rows<Citations>()).Where(c => c.cit_veh_license_plate == "PRM200"));
+            var citation = Assert.Single(await app.Rows<Citations>(), c => c.cit_veh_license_plate == "PRM200");
             Assert.Equal(103, citation.cit_vio_id);
             // the photos are kept as the read's images
             Until(() => app.Rows<LPR_Image>().Result.Count(i => i.read_uid == citation.cit_veh_read_uid && i.image_data.Length > 0) == 2, "both photos stored");
@@ -156,7 +188,7 @@ namespace PelsaZa.App.Tests
             Tap("button: Apply sticker");
             Phone.WaitFor(AppResources.StickerAppliedMessage);
 
-            var sticker = Assert.Single((await app.Rows<Sticker_Notification>()).Where(s => s.stn_license_plate == "ABC123"));
+            var sticker = Assert.Single(await app.Rows<Sticker_Notification>(), s => s.stn_license_plate == "ABC123");
             Assert.Equal(Guid.Parse("67e439eb-b57a-4432-ba89-e0c0336fa87e"), sticker.st_uid);
         }
 
@@ -182,7 +214,7 @@ namespace PelsaZa.App.Tests
             Tap("button: Save");
             Phone.WaitFor("Finish motor assist");
 
-            var mapp = Assert.Single((await app.Rows<MAPP>()).Where(m => m.mapp_Last == "Moss"));
+            var mapp = Assert.Single(await app.Rows<MAPP>(), m => m.mapp_Last == "Moss");
             Assert.True(mapp.mapp_Is_Active);
             Assert.Equal(Guid.Parse("9a433521-b0de-42f4-b080-742f24724066"), mapp.mapp_Type_UID);
             Assert.Contains(await app.Rows<MAPP_Signatures>(), s => s.mapp_uid == mapp.mapp_UID && s.mapp_signature.Length > 0);
@@ -245,7 +277,7 @@ namespace PelsaZa.App.Tests
             Tap("button: Add activity");
             Phone.WaitFor(AppResources.ActivityAddedMessage);
 
-            var activity = Assert.Single((await app.Rows<Boot_Tow_Activity>()).Where(a => a.bta_gen_comment == "Owner paid"));
+            var activity = Assert.Single(await app.Rows<Boot_Tow_Activity>(), a => a.bta_gen_comment == "Owner paid");
             Assert.Equal(Guid.Parse("ec6fce6a-877a-459b-a361-197a11a36839"), activity.bt_uid);
             Assert.Equal(Guid.Parse("95e121ed-c043-4283-b68b-c9463bd96c62"), activity.btat_uid);
         }
