@@ -308,8 +308,16 @@ namespace PelsaZa.App.Tests
         }
 
         [Fact]
-        public void Mistakes_ShowTheirErrors_EmptyPlateAndNoViolation()
+        public void Mistakes_ShowTheirErrors_EmptyFieldsAndNoSelection()
         {
+            Open("History");
+            Tap("button: Assign space");
+            Phone.WaitFor(AppResources.SelectTowMessage);
+            Open("Assistance");
+            Tap("MA5678 AZ");
+            Tap("button: Save");
+            Assert.True(Shows(AppResources.RequiredOutcomeError), Phone.Screen());
+
             OpenSearch();
             Pick("picker \"Search type\"", 1);
             Pick("picker \"Search type\"", 0);
@@ -322,6 +330,13 @@ namespace PelsaZa.App.Tests
             Tap("button: Continue");
             Tap("button: Continue");
             Assert.True(Shows(AppResources.RequiredViolationError), Phone.Screen());
+
+            SearchPlate("PRM100", "California");
+            Tap("button: Motor Assist");
+            Phone.WaitFor("MOTOR ASSIST");
+            Tap("button: Continue");
+            Tap("button: Continue");
+            Assert.True(Shows(AppResources.RequiredFirstNameError), Phone.Screen());
         }
     }
 }
