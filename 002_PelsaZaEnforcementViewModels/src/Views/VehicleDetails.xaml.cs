@@ -14,5 +14,15 @@ namespace PelsaZa.Enforcement.Views
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// A citation issued for this vehicle replaces its citation list, so the list is bound
+        /// again when the page shows once more.
+        /// </summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            citations.SetBinding(ListView.ItemsSourceProperty, "Vehicle.Citations");
+        }
     }
 }
