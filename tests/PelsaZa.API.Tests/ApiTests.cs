@@ -53,7 +53,7 @@ namespace PelsaZa.API.Tests
         public async Task InitializeAsync()
         {
             int port = FreePort();
-            Server = ServerApp.Build(new[] { "--port", port.ToString(), "--seed", "seed.json" });
+            Server = ServerApp.Build(new[] { "--port", port.ToString(), "--seed", "server-seed.json" });
             await Server.StartAsync();
             Api = new APIManager(new Settings { Address = $"http://127.0.0.1:{port}/" });
         }
