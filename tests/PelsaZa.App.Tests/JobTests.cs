@@ -173,6 +173,7 @@ namespace PelsaZa.App.Tests
 
             var citation = Assert.Single(await app.Rows<Citations>(), c => c.cit_veh_license_plate == "PRM200");
             Assert.Equal(103, citation.cit_vio_id);
+            Until(() => Phone.Screen().Contains(citation.cit_ticket_number + " |"), "the vehicle's details list the new citation");
             // the photos are kept as the read's images
             Until(() => app.Rows<LPR_Image>().Result.Count(i => i.read_uid == citation.cit_veh_read_uid && i.image_data.Length > 0) == 2, "both photos stored");
             Until(() => app.Printed.Contains("Ticket: " + citation.cit_ticket_number), "the printer printed the ticket");
