@@ -13,16 +13,13 @@ namespace PelsaZa.Enforcement
     /// </summary>
     public class App : Application
     {
-        /// <param name="settingsPath">The settings file (optional); passed on to the settings service.</param>
-        public App(string settingsPath = null)
+        /// <summary>
+        /// The settings file is the one the start program named in SettingsService.SettingsPath.
+        /// </summary>
+        public App()
         {
-            SettingsPath = settingsPath;
             Resources.Add("errorColor", Color.Red);
 
-            if (settingsPath != null)
-            {
-                SettingsService.SettingsPath = settingsPath;
-            }
             AppContainer.Container = BuildContainer();
 
             MainPage = new NavigationPage(new MainMenu());
@@ -47,8 +44,5 @@ namespace PelsaZa.Enforcement
                 .AsImplementedInterfaces().AsSelf();
             return builder.Build();
         }
-
-        /// <summary>The settings file the program was started with, null for the defaults.</summary>
-        public string SettingsPath { get; }
     }
 }

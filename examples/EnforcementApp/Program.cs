@@ -22,7 +22,7 @@ namespace EnforcementApp
             // An empty device database is created and loaded from seed.json beside the program.
             DatabaseSeeder.SeedIfEmpty(new SettingsService());
             Phone.Init();
-            Phone.Start(() => new App(settingsPath));
+            Phone.Start(() => new App());
             Phone.Run(Console.In, Console.Out, Console.IsInputRedirected);
         }
     }

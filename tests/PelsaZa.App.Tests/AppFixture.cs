@@ -65,7 +65,7 @@ namespace PelsaZa.App.Tests
             using (var loaded = new ManualResetEventSlim())
             {
                 MessagingCenter.Subscribe<ILookupService>(this, "LookupsLoaded", sender => loaded.Set());
-                Phone.Start(() => new PelsaZa.Enforcement.App(settingsPath));
+                Phone.Start(() => new PelsaZa.Enforcement.App());
                 Assert.True(loaded.Wait(20000), "the lookups are loaded");
                 MessagingCenter.Unsubscribe<ILookupService>(this, "LookupsLoaded");
             }
