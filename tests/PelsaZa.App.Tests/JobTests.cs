@@ -105,8 +105,19 @@ namespace PelsaZa.App.Tests
             Assert.True(Shows("SHR002") && Shows("Corolla") && Shows("B-2001"), details);
         }
 
+        /// <summary>Step Photos: the context and plate pictures from the camera.</summary>
+        static void TakeBothPhotos()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                // the Add picture button below the first empty picture (context, then plate)
+                Phone.Execute("tap " + (Phone.NumberOf("image: (none)") + 1));
+                Tap("] Camera");
+            }
+        }
+
         [Fact]
-        public void SearchBySpace_ShowsAPaidSession_AndNonParkingOpensACitation()
+        public async Task SearchBySpace_ShowsAPaidSession_AndANonParkingCitationIsIssued()
         {
             OpenSearch();
             Pick("picker \"Search type\"", 2);
@@ -120,8 +131,26 @@ namespace PelsaZa.App.Tests
             Pick("picker \"Search type\"", 3);
             Set("entry \"Identifier.\"", "BIKE-7");
             Tap("button: Citation");
-            Phone.WaitFor("==== Issue Citation");
-            Assert.IsType<IssueCitation>(Phone.CurrentPage);
+            // the non-parking start has no position of its own: Zone A's GPS warning
+            Phone.WaitFor("ALERT: GPS Warning");
+            Tap("] OK");
+            Tap("button: Continue");
+            Tap("button: Add Violation");
+            // only the field-data violations
+            Assert.DoesNotContain("Parked in fire lane", Phone.WaitFor("Bicycle locked to railing"));
+            Tap("Bicycle locked to railing");
+            Tap("button: Continue");
+            Choose("Locations", "Zone A South Row");
+            Tap("button: Continue");
+            TakeBothPhotos();
+            Tap("button: Continue");
+            Tap("button: Issue Citation");
+            Phone.WaitFor("==== Search");
+
+            var citation = Assert.Single(await app.Rows<Citations>(), c => c.cit_veh_license_plate == "BIKE-7");
+            Assert.Equal(106, citation.cit_vio_id);
+            Until(() => app.Printed.Contains("Ticket: " + citation.cit_ticket_number), "the printer printed the ticket");
+            Assert.Contains("Plate: BIKE-7 ", app.Printed);
         }
 
         [Fact]
@@ -160,12 +189,7 @@ namespace PelsaZa.App.Tests
             Tap("button: Continue");
             Choose("Locations", "Zone A South Row");
             Tap("button: Continue");
-            for (int i = 0; i < 2; i++)
-            {
-                // the Add picture button below the first empty picture (context, then plate)
-                Phone.Execute("tap " + (Phone.NumberOf("image: (none)") + 1));
-                Tap("] Camera");
-            }
+            TakeBothPhotos();
             Tap("button: Continue");
             Assert.True(Shows("PRM200") && Shows("Parked in fire lane") && Shows("Zone A South Row"), Phone.Screen());
             Tap("button: Issue Citation");

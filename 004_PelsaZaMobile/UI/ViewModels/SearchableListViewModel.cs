@@ -144,9 +144,11 @@ namespace PelsaZa.Mobile.UI.ViewModels
                     return (await _permissionDataAccess.GetPersonnelLocations(type.DependencyId))
                         .Select(x => new SearchableListItem { Guid = x.loc_uid, Description = x.loc_display_name }).ToList();
                 case SearchableListType.ListType.Violation:
-                    // Violations of the officer's location and those offered everywhere.
+                    // Violations of the officer's location and those offered everywhere; a
+                    // non-parking citation takes only the field-data ones.
                     return _applicationInfo.CitationViolationCodes
                         .Where(x => type.LocationGuid == Guid.Empty || x.loc_uid == null || x.loc_uid == type.LocationGuid)
+                        .Where(x => !_applicationInfo.IsNonParking || x.cit_vio_is_field_data)
                         .Select(x => new SearchableListItem { Id = x.cit_vio_id, Description = x.cit_vio_display_name }).ToList();
                 case SearchableListType.ListType.VehicleType:
                     return _applicationInfo.VehicleTypes
