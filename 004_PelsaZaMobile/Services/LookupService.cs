@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using PelsaZa.Data.Mobile.Repository.DataAccess;
 using PelsaZa.Mobile.Logging;
@@ -7,8 +8,9 @@ using Xamarin.Forms;
 namespace PelsaZa.Mobile.Services
 {
     /// <summary>
-    /// Loads the lookups from the device database into ApplicationInfo at start. Sign-in is not
-    /// rebuilt: the officer is the personnel row of the PersonnelId setting.
+    /// Loads the lookups from the device database into ApplicationInfo at start, with "No Zone" as
+    /// the current zone until the officer chooses one. The officer is the personnel row that the
+    /// PersonnelId setting names.
     /// </summary>
     public class LookupService : ILookupService
     {
@@ -16,17 +18,19 @@ namespace PelsaZa.Mobile.Services
         private readonly IVehicleDataAccess _vehicleDataAccess;
         private readonly ICitationDataAccess _citationDataAccess;
         private readonly IPermissionDataAccess _permissionDataAccess;
+        private readonly IZoneDataAccess _zoneDataAccess;
         private readonly ISettingsService _settingsService;
         private readonly ILogger _logger;
 
         public LookupService(ApplicationInfo applicationInfo, IVehicleDataAccess vehicleDataAccess,
             ICitationDataAccess citationDataAccess, IPermissionDataAccess permissionDataAccess,
-            ISettingsService settingsService, ILoggingManager loggingManager)
+            IZoneDataAccess zoneDataAccess, ISettingsService settingsService, ILoggingManager loggingManager)
         {
             _applicationInfo = applicationInfo;
             _vehicleDataAccess = vehicleDataAccess;
             _citationDataAccess = citationDataAccess;
             _permissionDataAccess = permissionDataAccess;
+            _zoneDataAccess = zoneDataAccess;
             _settingsService = settingsService;
             _logger = loggingManager.GetLogger(nameof(LookupService));
         }
@@ -42,6 +46,8 @@ namespace PelsaZa.Mobile.Services
             _applicationInfo.CitationViolationCodes = await _citationDataAccess.GetViolationCodes();
             _applicationInfo.CitationLocations = await _citationDataAccess.GetCitationLocations();
             _applicationInfo.Lots = await _permissionDataAccess.GetLots();
+            _applicationInfo.CurrentRestrictionZone =
+                (await _zoneDataAccess.GetActiveZones(Guid.Empty)).FirstOrDefault(x => x.pr_name == "No Zone");
 
             int personnelId = _settingsService.GetSetting<int>("PersonnelId");
             _applicationInfo.Personnel = await _permissionDataAccess.GetPersonnel(personnelId);

@@ -34,10 +34,13 @@ namespace PelsaZa.App.Tests
             Assert.True(condition(), what + Environment.NewLine + Phone.Screen());
         }
 
-        /// <summary>Search: a plate search in Zone A with a state, to the vehicle's details.</summary>
-        static string SearchPlate(string plate, string state)
+        /// <summary>Search: a plate search in Zone A (or in the zone shown) with a state, to the vehicle's details.</summary>
+        static string SearchPlate(string plate, string state, bool inZoneA = true)
         {
-            OpenSearch();
+            if (inZoneA)
+            {
+                OpenSearch();
+            }
             Pick("picker \"Search type\"", 0);
             Set("entry \"Plate number.\"", plate);
             Choose("States", state);
@@ -179,19 +182,23 @@ namespace PelsaZa.App.Tests
         }
 
         [Fact]
-        public async Task IssueCitation_ThroughFiveStepsWithPhotos_IsStoredAndPrinted()
+        public async Task IssueCitation_WithNoZoneChosen_ThroughFiveStepsWithPhotos_IsStoredAndPrinted()
         {
-            SearchPlate("PRM200", "Arizona");
+            // as at start: "No Zone" until the officer chooses a zone
+            await AppContainer.Container.Resolve<ILookupService>().LoadLookups();
+            Open("Search");
+            Assert.True(Shows("No Zone"), Phone.Screen());
+            SearchPlate("PRM200", "Arizona", inZoneA: false);
             Tap("button: Issue Citation");
             Phone.WaitFor("==== Issue Citation");
             Tap("button: Continue");
             Choose("Add Violation", "Parked in fire lane");
             Tap("button: Continue");
-            Choose("Locations", "Zone A South Row");
+            Choose("Locations", "Street parking");
             Tap("button: Continue");
             TakeBothPhotos();
             Tap("button: Continue");
-            Assert.True(Shows("PRM200") && Shows("Parked in fire lane") && Shows("Zone A South Row"), Phone.Screen());
+            Assert.True(Shows("PRM200") && Shows("Parked in fire lane") && Shows("Street parking"), Phone.Screen());
             Tap("button: Issue Citation");
             Phone.WaitFor("Permit Information");
 

@@ -37,7 +37,7 @@ namespace PelsaZa.Mobile.Data.Tests
             var info = new ApplicationInfo();
             var lookups = new LookupService(info, new VehicleDataAccess(_db.Database, _db.Logging),
                 new CitationDataAccess(_db.Database, _db.Logging), new PermissionDataAccess(_db.Database, _db.Logging),
-                _db.Settings, _db.Logging);
+                new ZoneDataAccess(_db.Database, _db.Logging), _db.Settings, _db.Logging);
             bool loadedWhenSent = false;
             object subscriber = new object();
             MessagingCenter.Subscribe<ILookupService>(subscriber, "LookupsLoaded", sender =>
@@ -50,6 +50,7 @@ namespace PelsaZa.Mobile.Data.Tests
 
             Assert.True(loadedWhenSent);
             Assert.Equal(2, info.Personnel.psnl_id);
+            Assert.Equal("No Zone", info.CurrentRestrictionZone.pr_name);
             Assert.All(new[] { info.VehicleTypes.Count, info.VehicleMakes.Count, info.VehicleModels.Count, info.VehicleColors.Count,
                 info.VehicleStyles.Count, info.CitationLocations.Count, info.Lots.Count }, n => Assert.True(n > 0));
             Assert.All(info.CitationViolationCodes, v => Assert.True(v.cit_vio_is_active));
