@@ -23,7 +23,16 @@ namespace PelsaZa.Enforcement
             AppContainer.Container = BuildContainer();
 
             MainPage = new NavigationPage(new MainMenu());
-            AppContainer.Container.Resolve<ILookupService>().LoadLookups();
+        }
+
+        /// <summary>
+        /// The shared permit hits are asked for from the start, so the title bar's badge is right on
+        /// the first screen that shows it; then the lookups are loaded.
+        /// </summary>
+        protected override async void OnStart()
+        {
+            AppContainer.Container.Resolve<ISharedPermitHitsService>();
+            await AppContainer.Container.Resolve<ILookupService>().LoadLookups();
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using PelsaZa.Data.Mobile.Repository.API;
 using PelsaZa.Mobile.Logging;
@@ -11,8 +10,8 @@ using Xamarin.Forms;
 namespace PelsaZa.Mobile.Services
 {
     /// <summary>
-    /// Keeps the shared permit hits the server reports, asking it every SharedPermitHitsPollSeconds
-    /// (0: never). When the hits change it sends "SharedPermitHit" with their number; PlayHitAudio
+    /// Keeps the shared permit hits the server reports, asking it when created and then every
+    /// SharedPermitHitsPollSeconds (0: never), on the main thread. When the hits change it sends "SharedPermitHit" with their number; PlayHitAudio
     /// is set when new ones came, so the title bar plays the hit sound through IAudioService.
     /// </summary>
     public class SharedPermitHitsService : ISharedPermitHitsService
@@ -22,9 +21,7 @@ namespace PelsaZa.Mobile.Services
         private readonly IAPIManager _apiManager;
         private readonly ILogger _logger;
         private readonly object _lock = new object();
-        private readonly Timer _timer;
         private List<SharedPermitHit> _hits = new List<SharedPermitHit>();
-        private int _polling;
 
         public SharedPermitHitsService(IAPIManager apiManager, ISettingsService settingsService, ILoggingManager loggingManager)
         {
@@ -33,7 +30,12 @@ namespace PelsaZa.Mobile.Services
             int seconds = settingsService.GetSetting<int>(PollSecondsSetting);
             if (seconds > 0)
             {
-                _timer = new Timer(_ => Poll(), null, TimeSpan.Zero, TimeSpan.FromSeconds(seconds));
+                Poll();
+                Device.StartTimer(TimeSpan.FromSeconds(seconds), () =>
+                {
+                    Poll();
+                    return true;
+                });
             }
         }
 
@@ -47,11 +49,6 @@ namespace PelsaZa.Mobile.Services
 
         private async void Poll()
         {
-            // A slow server never gets a second question while the first is open.
-            if (Interlocked.Exchange(ref _polling, 1) == 1)
-            {
-                return;
-            }
             try
             {
                 await Refresh();
@@ -59,10 +56,6 @@ namespace PelsaZa.Mobile.Services
             catch (Exception ex)
             {
                 _logger.Error(ex, nameof(Poll));
-            }
-            finally
-            {
-                Interlocked.Exchange(ref _polling, 0);
             }
         }
 

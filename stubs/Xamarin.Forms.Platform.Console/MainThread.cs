@@ -1,5 +1,6 @@
 // Stand-in for the phone's main (UI) thread: one dedicated thread running a queue of work, with a
-// SynchronizationContext so awaits begun on it come back to it (not a real platform).
+// SynchronizationContext so awaits begun on it come back to it, counting the async void methods begun
+// on it that have not finished (not a real platform).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -14,6 +15,7 @@ namespace Xamarin.Forms.Platform.Console
         readonly Stopwatch _clock = Stopwatch.StartNew();
         long _lastActivity;
         volatile bool _busy;
+        int _operations;
 
         public MainThread(Action onIdle, Action<Exception> onError)
         {
@@ -22,6 +24,9 @@ namespace Xamarin.Forms.Platform.Console
         }
 
         public bool IsCurrent => Thread.CurrentThread == _thread;
+
+        /// <summary>The async void methods begun on this thread that have not finished yet.</summary>
+        public int Operations => Volatile.Read(ref _operations);
 
         public void Post(Action action)
         {
@@ -109,6 +114,10 @@ namespace Xamarin.Forms.Platform.Console
             public override void Send(SendOrPostCallback d, object state) => _main.Invoke(() => { d(state); return 0; });
 
             public override SynchronizationContext CreateCopy() => this;
+
+            public override void OperationStarted() => Interlocked.Increment(ref _main._operations);
+
+            public override void OperationCompleted() => Interlocked.Decrement(ref _main._operations);
         }
     }
 }

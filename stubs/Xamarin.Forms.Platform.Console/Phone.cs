@@ -69,13 +69,14 @@ namespace Xamarin.Forms.Platform.Console
         }
 
         /// <summary>
-        /// Waits until the main thread is idle (and no loading message is shown, unless a dialog is
-        /// open) and returns the text screen.
+        /// Waits until the main thread is idle, the work begun on it (async void methods: commands,
+        /// timers, the app's start) is done and no loading message is shown, unless a dialog is open,
+        /// and returns the text screen.
         /// </summary>
         public static string Screen()
         {
             Init();
-            _main.Settle(SettleMilliseconds, MaxSettleMilliseconds, () => _screen.Busy);
+            _main.Settle(SettleMilliseconds, MaxSettleMilliseconds, () => _screen.Busy(_main.Operations));
             return _main.Invoke(() => _screen.Render());
         }
 

@@ -122,8 +122,12 @@ namespace Xamarin.Forms.Platform.Console
             }
         }
 
-        /// <summary>True while a loading message is shown and no dialog waits for the user.</summary>
-        public bool Busy => _dialogCount == 0 && (UserDialogs.Instance as UserDialogsImpl)?.LoadingText != null;
+        /// <summary>
+        /// True while a loading message is shown or the app's work (operations: async void methods
+        /// begun on the main thread) is not done, and no dialog waits for the user.
+        /// </summary>
+        public bool Busy(int operations) =>
+            _dialogCount == 0 && (operations > 0 || (UserDialogs.Instance as UserDialogsImpl)?.LoadingText != null);
 
         // What a platform does as pages come and go: Appearing/Disappearing, and marking the pages
         // shown as having a platform (a page holds back its alerts until then).

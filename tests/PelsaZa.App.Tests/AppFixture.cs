@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using System.Threading.Tasks;
 using Autofac;
 using Microsoft.AspNetCore.Builder;
@@ -15,7 +14,6 @@ using PelsaZa.Enforcement.Views;
 using PelsaZa.Mobile.DI;
 using PelsaZa.Mobile.Services;
 using PelsaZaServer;
-using Xamarin.Forms;
 using Xamarin.Forms.Platform.Console;
 using Xunit;
 using StandInPrinter = HoneywellPrinter.Printer;
@@ -62,16 +60,8 @@ namespace PelsaZa.App.Tests
             Gps.Longitude = -111.935;
             SettingsService.SettingsPath = settingsPath;
             DatabaseSeeder.SeedIfEmpty(new SettingsService(), Path.Combine(bin, "device-seed.json"));
-            using (var loaded = new ManualResetEventSlim())
-            {
-                MessagingCenter.Subscribe<ILookupService>(this, "LookupsLoaded", sender => loaded.Set());
-                Phone.Start(() => new PelsaZa.Enforcement.App());
-                Assert.True(loaded.Wait(20000), "the lookups are loaded");
-                MessagingCenter.Unsubscribe<ILookupService>(this, "LookupsLoaded");
-            }
-            // the first poll of the shared permit hits is in before any screen shows the title bar
-            var hits = AppContainer.Container.Resolve<ISharedPermitHitsService>();
-            SpinWait.SpinUntil(() => hits.GetSharedPermitHits().Any(), 20000);
+            // the phone settles once the app's start is done: the lookups and the first hits poll
+            Phone.Start(() => new PelsaZa.Enforcement.App());
         }
 
         public string PrinterOutput => Path.Combine(Folder, "printed.txt");

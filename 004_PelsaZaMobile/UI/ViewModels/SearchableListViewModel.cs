@@ -112,15 +112,10 @@ namespace PelsaZa.Mobile.UI.ViewModels
             MultiSelect = multiSelect;
             NotifyPropertyChanged(m => m.Title);
             NotifyPropertyChanged(m => m.MultiSelect);
-            Loading = Load();
+            Load();
         }
 
-        /// <summary>
-        /// Completes once the items of the list are loaded.
-        /// </summary>
-        public Task Loading { get; private set; } = Task.CompletedTask;
-
-        private async Task Load()
+        private async void Load()
         {
             _allItems = await GetItems();
             Filter();
