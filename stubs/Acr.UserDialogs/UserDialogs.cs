@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -14,21 +13,17 @@ namespace Acr.UserDialogs
 {
     public enum MaskType
     {
-        None,
-        Clear,
-        Black,
-        Gradient
+        Black
     }
 
     public interface IUserDialogs
     {
         IDisposable Alert(string message, string title = null, string okText = null);
-        Task AlertAsync(string message, string title = null, string okText = null, CancellationToken? cancelToken = null);
+        Task AlertAsync(string message, string title = null, string okText = null);
         void ShowLoading(string title = null, MaskType? maskType = null);
         void HideLoading();
-        IDisposable Toast(string title, TimeSpan? dismissTimer = null);
+        IDisposable Toast(string title);
         IDisposable ActionSheet(ActionSheetConfig config);
-        Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons);
     }
 
     public static class UserDialogs
@@ -60,15 +55,15 @@ namespace Acr.UserDialogs
             return this;
         }
 
-        public ActionSheetConfig Add(string text, Action action = null, string icon = null)
+        public ActionSheetConfig Add(string text, Action action = null)
         {
             Options.Add(new ActionSheetOption(text, action));
             return this;
         }
 
-        public ActionSheetConfig SetCancel(string text = null, Action action = null, string icon = null)
+        public ActionSheetConfig SetCancel(string text = null)
         {
-            Cancel = new ActionSheetOption(text ?? "Cancel", action);
+            Cancel = new ActionSheetOption(text ?? "Cancel");
             return this;
         }
     }
@@ -102,7 +97,7 @@ namespace Acr.UserDialogs
             return new Disposable();
         }
 
-        public Task AlertAsync(string message, string title = null, string okText = null, CancellationToken? cancelToken = null)
+        public Task AlertAsync(string message, string title = null, string okText = null)
         {
             var args = new AlertArguments(title, message, null, okText ?? "OK");
             MessagingCenter.Send(AlertPage, "Xamarin.SendAlert", args);
@@ -123,7 +118,7 @@ namespace Acr.UserDialogs
             Changed();
         }
 
-        public IDisposable Toast(string title, TimeSpan? dismissTimer = null)
+        public IDisposable Toast(string title)
         {
             lock (_lock)
                 _toasts.Add(title);
@@ -137,20 +132,13 @@ namespace Acr.UserDialogs
             return new Disposable();
         }
 
-        public Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons)
-        {
-            var args = new ActionSheetArguments(title, cancel, destructive, buttons);
-            MessagingCenter.Send(AlertPage, "Xamarin.SendActionSheet", args);
-            return args.Result.Task;
-        }
-
         async void RunActionSheet(ActionSheetConfig config)
         {
-            string choice = await ActionSheetAsync(config.Title, config.Cancel?.Text, null, null,
+            var args = new ActionSheetArguments(config.Title, config.Cancel?.Text, null,
                 config.Options.Select(o => o.Text).ToArray());
-            var option = config.Options.FirstOrDefault(o => o.Text == choice)
-                ?? (choice == config.Cancel?.Text ? config.Cancel : null);
-            option?.Action?.Invoke();
+            MessagingCenter.Send(AlertPage, "Xamarin.SendActionSheet", args);
+            string choice = await args.Result.Task;
+            config.Options.FirstOrDefault(o => o.Text == choice)?.Action?.Invoke();
         }
 
         static Page AlertPage => Application.Current?.MainPage ?? new ContentPage();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using PelsaZa.Data.Mobile.Repository;
@@ -85,11 +84,11 @@ namespace PelsaZa.Mobile.Services.Tests
         public List<string> Toasts { get; } = new List<string>();
 
         public IDisposable Alert(string message, string title = null, string okText = null) => null;
-        public Task AlertAsync(string message, string title = null, string okText = null, CancellationToken? cancelToken = null) => Task.CompletedTask;
+        public Task AlertAsync(string message, string title = null, string okText = null) => Task.CompletedTask;
         public void ShowLoading(string title = null, MaskType? maskType = null) { }
         public void HideLoading() { }
 
-        public IDisposable Toast(string title, TimeSpan? dismissTimer = null)
+        public IDisposable Toast(string title)
         {
             Toasts.Add(title);
             return null;
@@ -100,8 +99,5 @@ namespace PelsaZa.Mobile.Services.Tests
             ActionSheets.Add(config);
             return null;
         }
-
-        public Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons) =>
-            Task.FromResult(cancel);
     }
 }
