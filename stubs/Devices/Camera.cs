@@ -1,6 +1,6 @@
 // Stand-in for the phone's camera and photo library (not a real device): each hands back the path of a picture
-// file that the host program sets (or the environment: PELSAZA_CAMERA_PHOTO, PELSAZA_LIBRARY_PHOTO); by default
-// the sample-photo.png shipped beside this assembly. An empty path stands for "the officer took/chose none".
+// file that the environment names (PELSAZA_CAMERA_PHOTO, PELSAZA_LIBRARY_PHOTO); by default the sample-photo.png
+// shipped beside this assembly. An empty path stands for "the officer took/chose none".
 using System;
 using System.IO;
 
@@ -8,19 +8,12 @@ namespace PelsaZa.Devices
 {
     public static class Camera
     {
-        /// <summary>The picture the camera takes; null or empty: none taken.</summary>
-        public static string PhotoPath { get; set; } = Setting("PELSAZA_CAMERA_PHOTO");
-
-        /// <summary>False makes the camera unavailable: TakePhoto throws.</summary>
-        public static bool IsAvailable { get; set; } = true;
+        /// <summary>The picture the camera takes; empty: none taken.</summary>
+        public static string PhotoPath { get; } = Setting("PELSAZA_CAMERA_PHOTO");
 
         /// <summary>The path of the taken picture; null when none was taken.</summary>
         public static string TakePhoto()
         {
-            if (!IsAvailable)
-            {
-                throw new InvalidOperationException("The camera is not available.");
-            }
             return string.IsNullOrEmpty(PhotoPath) ? null : PhotoPath;
         }
 
@@ -33,8 +26,8 @@ namespace PelsaZa.Devices
 
     public static class PhotoLibrary
     {
-        /// <summary>The picture the officer picks; null or empty: none picked.</summary>
-        public static string PhotoPath { get; set; } = Camera.Setting("PELSAZA_LIBRARY_PHOTO");
+        /// <summary>The picture the officer picks; empty: none picked.</summary>
+        public static string PhotoPath { get; } = Camera.Setting("PELSAZA_LIBRARY_PHOTO");
 
         /// <summary>The path of the picked picture; null when none was picked.</summary>
         public static string PickPhoto()

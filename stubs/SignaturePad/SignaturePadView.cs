@@ -54,8 +54,6 @@ namespace SignaturePad.Forms
             }
         }
 
-        public bool IsBlank => Strokes.Count == 0;
-
         public void Clear()
         {
             _strokes.Text = string.Empty;
