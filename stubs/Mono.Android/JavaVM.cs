@@ -17,7 +17,6 @@ namespace Android.Runtime
     /// <summary>A method, constructor or static field of a Java class, reached through its JNI ID.</summary>
     sealed class JavaMember
     {
-        public Type Class;
         public bool Static;
         public MethodBase Method;
         public FieldInfo Field;
@@ -175,7 +174,7 @@ namespace Android.Runtime
             for (var t = type; t != null; t = t.BaseType) {
                 var field = t.GetField (name, Any | BindingFlags.Static);
                 if (field != null && Descriptor (field.FieldType) == signature)
-                    return Remember (type, name, signature, true, new JavaMember { Class = type, Static = true, Field = field });
+                    return Remember (type, name, signature, true, new JavaMember { Static = true, Field = field });
             }
             throw new Java.Lang.NoSuchFieldError ($"no \"{signature}\" field \"{name}\" in class \"L{JavaName (type)};\"");
         }
@@ -206,21 +205,21 @@ namespace Android.Runtime
                 if (isStatic)
                     return null;
                 var ctor = type.GetConstructors (Any | BindingFlags.Instance).FirstOrDefault (c => Signature (c) == signature);
-                return ctor == null ? null : new JavaMember { Class = type, Method = ctor, Parameters = Params (ctor) };
+                return ctor == null ? null : new JavaMember { Method = ctor, Parameters = Params (ctor) };
             }
             for (var t = type; t != null; t = t.BaseType) {
                 var method = t.GetMethods (Any | (isStatic ? BindingFlags.Static : BindingFlags.Instance))
                     .FirstOrDefault (m => m.Name == name && Signature (m) == signature);
                 if (method != null)
-                    return new JavaMember { Class = type, Static = isStatic, Method = method, Parameters = Params (method) };
+                    return new JavaMember { Static = isStatic, Method = method, Parameters = Params (method) };
             }
             // What every Java class or enum has without declaring it.
             if (!isStatic && name == "toString" && signature == "()Ljava/lang/String;")
-                return new JavaMember { Class = type, Builtin = (self, a) => self.ToString () };
+                return new JavaMember { Builtin = (self, a) => self.ToString () };
             if (isStatic && type.IsEnum && name == "values" && signature == "()[" + Descriptor (type))
-                return new JavaMember { Class = type, Static = true, Builtin = (self, a) => Enum.GetValues (type) };
+                return new JavaMember { Static = true, Builtin = (self, a) => Enum.GetValues (type) };
             if (isStatic && type.IsEnum && name == "valueOf" && signature == "(Ljava/lang/String;)" + Descriptor (type))
-                return new JavaMember { Class = type, Static = true, Parameters = new [] { typeof (string) }, Builtin = (self, a) => EnumValueOf (type, (string) a [0]) };
+                return new JavaMember { Static = true, Parameters = new [] { typeof (string) }, Builtin = (self, a) => EnumValueOf (type, (string) a [0]) };
             return null;
         }
 

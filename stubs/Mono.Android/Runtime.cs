@@ -5,15 +5,13 @@ using System.Runtime.InteropServices;
 
 namespace Android.Runtime
 {
-    /// <summary>Ties a managed type or member to its Java name and JNI signature.</summary>
+    /// <summary>Ties a managed type or member to its Java name (a member's JNI signature and connector are not kept).</summary>
     [AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
     public sealed class RegisterAttribute : Attribute
     {
         public RegisterAttribute (string name) { Name = name; }
-        public RegisterAttribute (string name, string signature, string connector) : this (name) { Signature = signature; Connector = connector; }
+        public RegisterAttribute (string name, string signature, string connector) : this (name) { }
         public string Name { get; }
-        public string Signature { get; }
-        public string Connector { get; }
         public bool DoNotGenerateAcw { get; set; }
     }
 
@@ -22,7 +20,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     /// <summary>A managed object that stands for a Java object.</summary>
