@@ -15,10 +15,10 @@ namespace Xamarin.Forms.Platform.Console
         static TextScreen _screen;
 
         /// <summary>How long the main thread must stay idle before a command counts as done (ms).</summary>
-        public static int SettleMilliseconds { get; set; } = 60;
+        const int SettleMilliseconds = 60;
 
         /// <summary>The longest a command waits for the main thread to become idle (ms).</summary>
-        public static int MaxSettleMilliseconds { get; set; } = 10000;
+        const int MaxSettleMilliseconds = 10000;
 
         /// <summary>
         /// Starts the platform once: Device.PlatformServices, Device.Info, the system resources

@@ -1,8 +1,7 @@
 // Stand-in for the phone's screen: prints the visible elements of the page shown now, numbered, with
-// toasts, the loading message and open alerts/action sheets/prompts, and carries out the commands
+// toasts, the loading message and open alerts/action sheets, and carries out the commands
 // on those numbers (not a real platform). Runs on the phone's main thread only (notices excepted).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -17,7 +16,6 @@ namespace Xamarin.Forms.Platform.Console
         const string Usage = "?? commands: tap N | set N text | pick N i | back | quit";
 
         readonly List<object> _dialogs = new List<object>();
-        readonly Dictionary<PromptArguments, string> _promptTexts = new Dictionary<PromptArguments, string>();
         readonly List<string> _notices = new List<string>();
         // Toasts and notices stay on the screen until the next command.
         readonly List<string> _shown = new List<string>();
@@ -66,11 +64,6 @@ namespace Xamarin.Forms.Platform.Console
         {
             MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (p, a) => Device.BeginInvokeOnMainThread(() => _dialogs.Add(a)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.SendActionSheet", (p, a) => Device.BeginInvokeOnMainThread(() => _dialogs.Add(a)));
-            MessagingCenter.Subscribe<Page, PromptArguments>(this, "Xamarin.SendPrompt", (p, a) => Device.BeginInvokeOnMainThread(() =>
-            {
-                _promptTexts[a] = a.InitialValue ?? "";
-                _dialogs.Add(a);
-            }));
         }
 
         // A new app starts: what the last one left open goes.
@@ -113,10 +106,6 @@ namespace Xamarin.Forms.Platform.Console
             {
                 if (page is NavigationPage navigation && navigation.CurrentPage != null)
                     page = navigation.CurrentPage;
-                else if (page is TabbedPage tabbed && tabbed.CurrentPage != null)
-                    page = tabbed.CurrentPage;
-                else if (page is FlyoutPage flyout && flyout.Detail != null)
-                    page = flyout.Detail;
                 else
                     return page;
             }
@@ -240,25 +229,12 @@ namespace Xamarin.Forms.Platform.Console
                     foreach (var choice in choices)
                         output.Numbered(choice, () => Close(sheet, () => sheet.SetResult(choice)));
                     break;
-                case PromptArguments prompt:
-                    output.Text("==== PROMPT" + Title(prompt.Title) + " ====");
-                    output.Text(prompt.Message);
-                    output.Numbered("entry" + Name(prompt.Placeholder) + ": " + _promptTexts[prompt], set: t => _promptTexts[prompt] = t);
-                    output.Numbered(prompt.Accept ?? "OK", () =>
-                    {
-                        string text = _promptTexts[prompt];
-                        Close(prompt, () => prompt.SetResult(text));
-                    });
-                    output.Numbered(prompt.Cancel ?? "Cancel", () => Close(prompt, () => prompt.SetResult(null)));
-                    break;
             }
         }
 
         void Close(object dialog, Action setResult)
         {
             _dialogs.Remove(dialog);
-            if (dialog is PromptArguments prompt)
-                _promptTexts.Remove(prompt);
             setResult();
         }
 
@@ -271,9 +247,6 @@ namespace Xamarin.Forms.Platform.Console
                     break;
                 case ActionSheetArguments sheet:
                     Close(sheet, () => sheet.SetResult(sheet.Cancel));
-                    break;
-                case PromptArguments prompt:
-                    Close(prompt, () => prompt.SetResult(null));
                     break;
             }
         }
@@ -290,8 +263,6 @@ namespace Xamarin.Forms.Platform.Console
             {
                 case null: return "(none)";
                 case FileImageSource file: return file.File;
-                case UriImageSource uri: return uri.Uri?.ToString();
-                case FontImageSource font: return font.Glyph;
                 default: return "(" + source.GetType().Name + ")";
             }
         }
@@ -305,11 +276,10 @@ namespace Xamarin.Forms.Platform.Console
             switch (element)
             {
                 case Label label:
-                    string text = label.FormattedText != null ? label.FormattedText.ToString() : label.Text;
                     if (Taps(label).Any())
-                        NumberedTap(label, "label: " + text, output);
+                        NumberedTap(label, "label: " + label.Text, output);
                     else
-                        output.Text(text);
+                        output.Text(label.Text);
                     return;
                 case Button button:
                     output.Numbered("button: " + button.Text + Disabled(button), button.IsEnabled ? button.SendClicked : (Action)null);
@@ -347,22 +317,6 @@ namespace Xamarin.Forms.Platform.Console
                 case Switch toggle:
                     output.Numbered("switch: " + (toggle.IsToggled ? "on" : "off") + Disabled(toggle),
                         toggle.IsEnabled ? () => toggle.IsToggled = !toggle.IsToggled : (Action)null);
-                    return;
-                case CheckBox checkBox:
-                    output.Numbered("checkbox: " + (checkBox.IsChecked ? "[x]" : "[ ]") + Disabled(checkBox),
-                        checkBox.IsEnabled ? () => checkBox.IsChecked = !checkBox.IsChecked : (Action)null);
-                    return;
-                case RadioButton radio:
-                    output.Numbered("radio: " + (radio.IsChecked ? "(x) " : "( ) ") + radio.Content + Disabled(radio),
-                        radio.IsEnabled ? () => radio.IsChecked = true : (Action)null);
-                    return;
-                case Slider slider:
-                    output.Numbered("slider: " + slider.Value.ToString(CultureInfo.InvariantCulture) + Disabled(slider), null,
-                        Settable(slider, t => slider.Value = double.Parse(t, CultureInfo.InvariantCulture)));
-                    return;
-                case Stepper stepper:
-                    output.Numbered("stepper: " + stepper.Value.ToString(CultureInfo.InvariantCulture) + Disabled(stepper), null,
-                        Settable(stepper, t => stepper.Value = double.Parse(t, CultureInfo.InvariantCulture)));
                     return;
                 case Image image:
                     if (Taps(image).Any())
@@ -407,103 +361,56 @@ namespace Xamarin.Forms.Platform.Console
             } : (Action)null);
         }
 
-        void RenderHeader(object header, Output output)
-        {
-            if (header is View view)
-                Walk(view, output);
-            else if (header != null)
-                output.Text(header.ToString());
-        }
-
         void RenderListView(ListView listView, Output output)
         {
-            RenderHeader(listView.Header, output);
-            var sources = listView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            var items = listView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             var taps = new List<Action>();
             int listLine = output.Numbered("list", pick: i => taps[i]());
             var nested = output.Nested(null);
-            for (int g = 0; g < (listView.IsGroupingEnabled ? sources.Count : 1); g++)
+            for (int i = 0; i < items.Count; i++)
             {
-                var items = sources;
-                if (listView.IsGroupingEnabled)
-                {
-                    items = (sources[g] as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
-                    var groupTexts = new List<string>();
-                    // The header cell ListView makes (GroupHeaderTemplate, else GroupDisplayBinding).
-                    RenderContent(((ITemplatedItemsList<Cell>)listView.TemplatedItems).GetGroup(g)?.HeaderContent, output.Nested(groupTexts));
-                    output.Text("  -- " + (groupTexts.Count > 0 ? string.Join(" | ", groupTexts) : sources[g]?.ToString()) + " --");
-                }
-                for (int i = 0; i < items.Count; i++)
-                {
-                    int group = g, index = i;
-                    object item = items[i];
-                    var texts = new List<string>();
-                    Cell cell = null;
-                    Action tap = () => { if (listView.IsGroupingEnabled) listView.NotifyRowTapped(group, index, cell); else listView.NotifyRowTapped(index, cell); };
-                    taps.Add(tap);
-                    int line = nested.Numbered("", listView.IsEnabled ? tap : null);
-                    cell = RenderTemplated(listView.ItemTemplate, item, listView, nested.Nested(texts)) as Cell;
-                    if (listView.ItemTemplate == null)
-                        texts.Add(item?.ToString());
-                    output.Lines[line] = output.Lines[line] + (Equals(listView.SelectedItem, item) ? "* " : "") + string.Join(" | ", texts);
-                }
+                int index = i;
+                object item = items[i];
+                var texts = new List<string>();
+                Cell cell = null;
+                Action tap = () => listView.NotifyRowTapped(index, cell);
+                taps.Add(tap);
+                int line = nested.Numbered("", listView.IsEnabled ? tap : null);
+                cell = RenderTemplated(listView.ItemTemplate, item, listView, nested.Nested(texts)) as Cell;
+                if (listView.ItemTemplate == null)
+                    texts.Add(item?.ToString());
+                output.Lines[line] = output.Lines[line] + (Equals(listView.SelectedItem, item) ? "* " : "") + string.Join(" | ", texts);
             }
             output.Lines[listLine] += " (" + taps.Count + " items)";
-            RenderHeader(listView.Footer, output);
         }
 
         void RenderItemsView(ItemsView itemsView, Output output)
         {
             var selectable = itemsView as SelectableItemsView;
-            var grouped = itemsView as GroupableItemsView;
-            RenderHeader((itemsView as StructuredItemsView)?.Header, output);
-            var sources = itemsView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            var items = itemsView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             var taps = new List<Action>();
             int listLine = output.Numbered("list", pick: i => taps[i]());
             var nested = output.Nested(null);
-            bool isGrouped = grouped != null && grouped.IsGrouped;
-            for (int g = 0; g < (isGrouped ? sources.Count : 1); g++)
+            foreach (var item in items)
             {
-                var items = sources;
-                if (isGrouped)
-                {
-                    items = (sources[g] as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
-                    var groupTexts = new List<string>();
-                    RenderTemplated(grouped.GroupHeaderTemplate, sources[g], itemsView, output.Nested(groupTexts));
-                    output.Text("  -- " + (groupTexts.Count > 0 ? string.Join(" | ", groupTexts) : sources[g]?.ToString()) + " --");
-                }
-                foreach (var item in items)
-                {
-                    var texts = new List<string>();
-                    Action tap = null;
-                    if (selectable != null && selectable.SelectionMode == SelectionMode.Single)
-                        tap = () => selectable.SelectedItem = item;
-                    else if (selectable != null && selectable.SelectionMode == SelectionMode.Multiple)
-                        tap = () =>
-                        {
-                            if (!selectable.SelectedItems.Remove(item))
-                                selectable.SelectedItems.Add(item);
-                        };
-                    taps.Add(tap ?? (() => { }));
-                    bool isSelected = selectable != null && (Equals(selectable.SelectedItem, item) || (selectable.SelectedItems?.Contains(item) ?? false));
-                    int line = nested.Numbered("", itemsView.IsEnabled ? tap : null);
-                    RenderTemplated(itemsView.ItemTemplate, item, itemsView, nested.Nested(texts));
-                    if (itemsView.ItemTemplate == null)
-                        texts.Add(item?.ToString());
-                    output.Lines[line] = output.Lines[line] + (isSelected ? "* " : "") + string.Join(" | ", texts);
-                }
+                var texts = new List<string>();
+                Action tap = null;
+                if (selectable != null && selectable.SelectionMode == SelectionMode.Single)
+                    tap = () => selectable.SelectedItem = item;
+                taps.Add(tap ?? (() => { }));
+                bool isSelected = selectable != null && Equals(selectable.SelectedItem, item);
+                int line = nested.Numbered("", itemsView.IsEnabled ? tap : null);
+                RenderTemplated(itemsView.ItemTemplate, item, itemsView, nested.Nested(texts));
+                if (itemsView.ItemTemplate == null)
+                    texts.Add(item?.ToString());
+                output.Lines[line] = output.Lines[line] + (isSelected ? "* " : "") + string.Join(" | ", texts);
             }
             output.Lines[listLine] += " (" + taps.Count + " items)";
-            if (sources.Count == 0)
-                RenderHeader(itemsView.EmptyView, output);
-            RenderHeader((itemsView as StructuredItemsView)?.Footer, output);
         }
 
         // Makes an item's cell/view from its template (as the platform does) and prints it.
         object RenderTemplated(DataTemplate template, object item, Element container, Output output)
         {
-            if (template is DataTemplateSelector selector)
-                template = selector.SelectTemplate(item, container);
             if (template == null)
                 return null;
             var content = template.CreateContent();
@@ -523,14 +430,6 @@ namespace Xamarin.Forms.Platform.Console
                 case TextCell textCell:
                     output.Text(textCell.Text);
                     output.Text(textCell.Detail);
-                    break;
-                case SwitchCell switchCell:
-                    output.Text(switchCell.Text);
-                    output.Numbered("switch: " + (switchCell.On ? "on" : "off"), () => switchCell.On = !switchCell.On);
-                    break;
-                case EntryCell entryCell:
-                    output.Text(entryCell.Label);
-                    output.Numbered("entry" + Name(entryCell.Placeholder) + ": " + entryCell.Text, null, t => entryCell.Text = t);
                     break;
                 case ViewCell viewCell:
                     if (viewCell.View != null)
