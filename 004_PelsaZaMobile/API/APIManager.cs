@@ -20,7 +20,6 @@ namespace PelsaZa.Data.Mobile.Repository.API
         public const string ApiAddressSetting = "ApiAddress";
 
         private readonly ISettingsService _settingsService;
-        private readonly object _lock = new object();
         private IPelsaZaAPI _api;
 
         public APIManager(ISettingsService settingsService)
@@ -32,14 +31,11 @@ namespace PelsaZa.Data.Mobile.Repository.API
         {
             get
             {
-                lock (_lock)
+                if (_api == null)
                 {
-                    if (_api == null)
-                    {
-                        _api = new PelsaZaAPI(new Uri(_settingsService.GetSetting<string>(ApiAddressSetting)));
-                    }
-                    return _api;
+                    _api = new PelsaZaAPI(new Uri(_settingsService.GetSetting<string>(ApiAddressSetting)));
                 }
+                return _api;
             }
         }
     }

@@ -20,10 +20,6 @@ namespace PelsaZa.API.Client
     {
         public BootTow(PelsaZaAPI client)
         {
-            if (client == null)
-            {
-                throw new ArgumentNullException("client");
-            }
             Client = client;
         }
 
@@ -31,19 +27,10 @@ namespace PelsaZa.API.Client
 
         public Task<HttpOperationResponse<SpaceAssignment>> SetSpaceAssignmentsWithHttpMessagesAsync(Guid? bootTowUid, Guid? lotUid, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            if (bootTowUid == null)
-            {
-                throw new ValidationException(ValidationRules.CannotBeNull, "bootTowUid");
-            }
-            if (lotUid == null)
-            {
-                throw new ValidationException(ValidationRules.CannotBeNull, "lotUid");
-            }
-            var tracingParameters = new Dictionary<string, object> { { "bootTowUid", bootTowUid }, { "lotUid", lotUid } };
-            return Client.SendOperationAsync<SpaceAssignment>("SetSpaceAssignments", HttpMethod.Post,
+            return Client.SendOperationAsync<SpaceAssignment>(HttpMethod.Post,
                 "api/boottow/" + Uri.EscapeDataString(bootTowUid.Value.ToString()) + "/spaceassignments",
                 new Dictionary<string, string> { { "lotUid", lotUid.Value.ToString() } }, null,
-                tracingParameters, customHeaders, cancellationToken);
+                customHeaders, cancellationToken);
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace PelsaZa.API.Client
 {
-    using System;
     using System.Collections.Generic;
     using System.Net.Http;
     using System.Threading;
@@ -19,10 +18,6 @@ namespace PelsaZa.API.Client
     {
         public Email(PelsaZaAPI client)
         {
-            if (client == null)
-            {
-                throw new ArgumentNullException("client");
-            }
             Client = client;
         }
 
@@ -30,13 +25,8 @@ namespace PelsaZa.API.Client
 
         public Task<HttpOperationResponse<bool?>> SendComplaintWithHttpMessagesAsync(ComplaintEmail email, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            if (email == null)
-            {
-                throw new ValidationException(ValidationRules.CannotBeNull, "email");
-            }
-            var tracingParameters = new Dictionary<string, object> { { "email", email } };
-            return Client.SendOperationAsync<bool?>("SendComplaint", HttpMethod.Post, "api/email/complaint", null, email,
-                tracingParameters, customHeaders, cancellationToken);
+            return Client.SendOperationAsync<bool?>(HttpMethod.Post, "api/email/complaint", null, email,
+                customHeaders, cancellationToken);
         }
     }
 }

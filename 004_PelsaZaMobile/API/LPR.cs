@@ -19,10 +19,6 @@ namespace PelsaZa.API.Client
     {
         public LPR(PelsaZaAPI client)
         {
-            if (client == null)
-            {
-                throw new ArgumentNullException("client");
-            }
             Client = client;
         }
 
@@ -30,14 +26,9 @@ namespace PelsaZa.API.Client
 
         public Task<HttpOperationResponse<IList<LprImage>>> GetImagesForReadWithHttpMessagesAsync(Guid? readUid, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            if (readUid == null)
-            {
-                throw new ValidationException(ValidationRules.CannotBeNull, "readUid");
-            }
-            var tracingParameters = new Dictionary<string, object> { { "readUid", readUid } };
-            return Client.SendOperationAsync<IList<LprImage>>("GetImagesForRead", HttpMethod.Get,
+            return Client.SendOperationAsync<IList<LprImage>>(HttpMethod.Get,
                 "api/lpr/reads/" + Uri.EscapeDataString(readUid.Value.ToString()) + "/images", null, null,
-                tracingParameters, customHeaders, cancellationToken);
+                customHeaders, cancellationToken);
         }
     }
 }

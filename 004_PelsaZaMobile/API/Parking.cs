@@ -1,6 +1,5 @@
 namespace PelsaZa.API.Client
 {
-    using System;
     using System.Collections.Generic;
     using System.Net.Http;
     using System.Threading;
@@ -29,10 +28,6 @@ namespace PelsaZa.API.Client
     {
         public Parking(PelsaZaAPI client)
         {
-            if (client == null)
-            {
-                throw new ArgumentNullException("client");
-            }
             Client = client;
         }
 
@@ -40,40 +35,26 @@ namespace PelsaZa.API.Client
 
         public Task<HttpOperationResponse<IList<ParkingStatusInfo>>> GetPaidParkersWithHttpMessagesAsync(string zone, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return GetZoneList("GetPaidParkers", "api/parking/paid", zone, customHeaders, cancellationToken);
+            return GetZoneList("api/parking/paid", zone, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<IList<ParkingStatusInfo>>> GetPermittedVehiclesWithHttpMessagesAsync(string zone, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return GetZoneList("GetPermittedVehicles", "api/parking/permitted", zone, customHeaders, cancellationToken);
+            return GetZoneList("api/parking/permitted", zone, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<SpaceStatus>> GetSpaceStatusWithHttpMessagesAsync(string zone, string space, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            if (zone == null)
-            {
-                throw new ValidationException(ValidationRules.CannotBeNull, "zone");
-            }
-            if (space == null)
-            {
-                throw new ValidationException(ValidationRules.CannotBeNull, "space");
-            }
-            var tracingParameters = new Dictionary<string, object> { { "zone", zone }, { "space", space } };
-            return Client.SendOperationAsync<SpaceStatus>("GetSpaceStatus", HttpMethod.Get, "api/parking/space",
+            return Client.SendOperationAsync<SpaceStatus>(HttpMethod.Get, "api/parking/space",
                 new Dictionary<string, string> { { "zone", zone }, { "space", space } }, null,
-                tracingParameters, customHeaders, cancellationToken);
+                customHeaders, cancellationToken);
         }
 
-        private Task<HttpOperationResponse<IList<ParkingStatusInfo>>> GetZoneList(string operationName, string path, string zone, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken)
+        private Task<HttpOperationResponse<IList<ParkingStatusInfo>>> GetZoneList(string path, string zone, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken)
         {
-            if (zone == null)
-            {
-                throw new ValidationException(ValidationRules.CannotBeNull, "zone");
-            }
-            var tracingParameters = new Dictionary<string, object> { { "zone", zone } };
-            return Client.SendOperationAsync<IList<ParkingStatusInfo>>(operationName, HttpMethod.Get, path,
+            return Client.SendOperationAsync<IList<ParkingStatusInfo>>(HttpMethod.Get, path,
                 new Dictionary<string, string> { { "zone", zone } }, null,
-                tracingParameters, customHeaders, cancellationToken);
+                customHeaders, cancellationToken);
         }
     }
 }

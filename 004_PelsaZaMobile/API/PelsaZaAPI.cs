@@ -13,14 +13,8 @@ namespace PelsaZa.API.Client
     /// <summary>
     /// Client of the PelsaZa back-end server. One property per operation group.
     /// </summary>
-    public partial interface IPelsaZaAPI : IDisposable
+    public partial interface IPelsaZaAPI
     {
-        Uri BaseUri { get; set; }
-
-        JsonSerializerSettings SerializationSettings { get; }
-
-        JsonSerializerSettings DeserializationSettings { get; }
-
         IBootTow BootTow { get; }
 
         IParking Parking { get; }
@@ -88,17 +82,10 @@ namespace PelsaZa.API.Client
         /// Sends one operation's request and reads its 200 answer as T; any other status throws
         /// HttpOperationException, a transport failure throws as HttpClient does.
         /// </summary>
-        internal async Task<HttpOperationResponse<T>> SendOperationAsync<T>(string operationName, HttpMethod method, string path,
-            IDictionary<string, string> query, object body, Dictionary<string, object> tracingParameters,
+        internal async Task<HttpOperationResponse<T>> SendOperationAsync<T>(HttpMethod method, string path,
+            IDictionary<string, string> query, object body,
             Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken)
         {
-            bool _shouldTrace = ServiceClientTracing.IsEnabled;
-            string _invocationId = null;
-            if (_shouldTrace)
-            {
-                _invocationId = ServiceClientTracing.NextInvocationId.ToString();
-                ServiceClientTracing.Enter(_invocationId, this, operationName, tracingParameters);
-            }
             var _baseUrl = BaseUri.AbsoluteUri;
             var _url = new Uri(new Uri(_baseUrl + (_baseUrl.EndsWith("/") ? "" : "/")), path).ToString();
             List<string> _queryParameters = new List<string>();
@@ -132,16 +119,8 @@ namespace PelsaZa.API.Client
                 _httpRequest.Content = new StringContent(_requestContent, System.Text.Encoding.UTF8);
                 _httpRequest.Content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse("application/json; charset=utf-8");
             }
-            if (_shouldTrace)
-            {
-                ServiceClientTracing.SendRequest(_invocationId, _httpRequest);
-            }
             cancellationToken.ThrowIfCancellationRequested();
             _httpResponse = await HttpClient.SendAsync(_httpRequest, cancellationToken).ConfigureAwait(false);
-            if (_shouldTrace)
-            {
-                ServiceClientTracing.ReceiveResponse(_invocationId, _httpResponse);
-            }
             HttpStatusCode _statusCode = _httpResponse.StatusCode;
             cancellationToken.ThrowIfCancellationRequested();
             string _responseContent = await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
@@ -150,10 +129,6 @@ namespace PelsaZa.API.Client
                 var ex = new HttpOperationException(string.Format("Operation returned an invalid status code '{0}'", _statusCode));
                 ex.Request = new HttpRequestMessageWrapper(_httpRequest, _requestContent);
                 ex.Response = new HttpResponseMessageWrapper(_httpResponse, _responseContent);
-                if (_shouldTrace)
-                {
-                    ServiceClientTracing.Error(_invocationId, ex);
-                }
                 _httpRequest.Dispose();
                 _httpResponse.Dispose();
                 throw ex;
@@ -170,10 +145,6 @@ namespace PelsaZa.API.Client
                 _httpRequest.Dispose();
                 _httpResponse.Dispose();
                 throw new SerializationException("Unable to deserialize the response.", _responseContent, ex);
-            }
-            if (_shouldTrace)
-            {
-                ServiceClientTracing.Exit(_invocationId, _result);
             }
             return _result;
         }

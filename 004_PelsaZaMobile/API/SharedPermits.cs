@@ -30,8 +30,8 @@ namespace PelsaZa.API.Client
 
         public Task<HttpOperationResponse<IList<SharedPermitHit>>> GetSharedPermitHitsWithHttpMessagesAsync(Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return Client.SendOperationAsync<IList<SharedPermitHit>>("GetSharedPermitHits", HttpMethod.Get, "api/sharedpermits/hits", null, null,
-                new Dictionary<string, object>(), customHeaders, cancellationToken);
+            return Client.SendOperationAsync<IList<SharedPermitHit>>(HttpMethod.Get, "api/sharedpermits/hits", null, null,
+                customHeaders, cancellationToken);
         }
     }
 }
