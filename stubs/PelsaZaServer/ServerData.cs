@@ -27,7 +27,6 @@ namespace PelsaZaServer
 
     public class ZoneSeed
     {
-        public Guid Uid { get; set; }
         public string Name { get; set; }
         public List<PaidSessionSeed> PaidSessions { get; set; } = new List<PaidSessionSeed>();
         public List<PermitSeed> Permits { get; set; } = new List<PermitSeed>();
@@ -57,8 +56,6 @@ namespace PelsaZaServer
     public class SharedPermitHitSeed
     {
         public Guid HitUid { get; set; }
-        public Guid ReadUid { get; set; }
-        public Guid VehUid { get; set; }
         public string PermitNumber { get; set; }
         public string Plate { get; set; }
         public string State { get; set; }
@@ -75,12 +72,12 @@ namespace PelsaZaServer
     }
 
     // Answers, serialized camelCase as the client's models read them.
-    public record ParkingStatus(string Number, string State, string Zone, string Space, string PermitNumber, DateTime? StartTime, DateTime? EndTime);
-    public record SpaceState(string Zone, string Space, bool IsPaid, string Number, DateTime? EndTime);
-    public record SpaceAssignment(Guid BtrUid, Guid BtlUid, string BtrSpace);
+    public record ParkingStatus(string Number, string State, string Space, string PermitNumber, DateTime? EndTime);
+    public record SpaceState(bool IsPaid);
+    public record SpaceAssignment(string BtrSpace);
     public record Complaint(string From, string To, string Subject, string Body);
     public record Image(Guid LprImageUid, Guid ReadUid, string ImagePurpose, byte[] ImageData);
-    public record SharedPermitHit(Guid HitUid, Guid ReadUid, Guid VehUid, string PermitNumber, string Plate, string State, string Zone, DateTime HitTime);
+    public record SharedPermitHit(Guid HitUid, string PermitNumber, string Plate, string State, string Zone, DateTime HitTime);
 
     public class ServerData
     {
@@ -116,8 +113,8 @@ namespace PelsaZaServer
                 return new List<ParkingStatus>();
             }
             return z.PaidSessions
-                .Select(s => new ParkingStatus(s.Plate, s.State, z.Name, s.Space, null, Ago(s.StartedMinutesAgo), Ago(s.StartedMinutesAgo - s.PaidMinutes)))
-                .Where(p => p.StartTime <= now && now < p.EndTime)
+                .Where(s => Ago(s.StartedMinutesAgo) <= now && now < Ago(s.StartedMinutesAgo - s.PaidMinutes))
+                .Select(s => new ParkingStatus(s.Plate, s.State, s.Space, null, Ago(s.StartedMinutesAgo - s.PaidMinutes)))
                 .ToList();
         }
 
@@ -128,16 +125,13 @@ namespace PelsaZaServer
             {
                 return new List<ParkingStatus>();
             }
-            return z.Permits.Select(p => new ParkingStatus(p.Plate, p.State, z.Name, p.Space, p.PermitNumber, null, null)).ToList();
+            return z.Permits.Select(p => new ParkingStatus(p.Plate, p.State, p.Space, p.PermitNumber, null)).ToList();
         }
 
         public SpaceState SpaceStatus(string zone, string space, DateTime now)
         {
-            var session = PaidParkers(zone, now)
-                .Where(p => string.Equals(p.Space, space?.Trim(), StringComparison.OrdinalIgnoreCase))
-                .OrderByDescending(p => p.EndTime)
-                .FirstOrDefault();
-            return new SpaceState(zone, space, session != null, session?.Number, session?.EndTime);
+            return new SpaceState(PaidParkers(zone, now)
+                .Any(p => string.Equals(p.Space, space?.Trim(), StringComparison.OrdinalIgnoreCase)));
         }
 
         /// <summary>
@@ -157,7 +151,7 @@ namespace PelsaZaServer
                 var held = lot.Assignments.FirstOrDefault(a => Guid.TryParse(a.Key, out var g) && g == bootTowUid);
                 if (held.Value != null)
                 {
-                    return (lot, new SpaceAssignment(bootTowUid, lotUid, held.Value));
+                    return (lot, new SpaceAssignment(held.Value));
                 }
                 string free = lot.Spaces.FirstOrDefault(s => !lot.Assignments.ContainsValue(s));
                 if (free == null)
@@ -172,7 +166,7 @@ namespace PelsaZaServer
                     }
                 }
                 lot.Assignments[key] = free;
-                return (lot, new SpaceAssignment(bootTowUid, lotUid, free));
+                return (lot, new SpaceAssignment(free));
             }
         }
 
@@ -193,7 +187,7 @@ namespace PelsaZaServer
 
         public List<SharedPermitHit> SharedPermitHits() =>
             _seed.SharedPermitHits
-                .Select(h => new SharedPermitHit(h.HitUid, h.ReadUid, h.VehUid, h.PermitNumber, h.Plate, h.State, h.Zone, Ago(h.MinutesAgo)))
+                .Select(h => new SharedPermitHit(h.HitUid, h.PermitNumber, h.Plate, h.State, h.Zone, Ago(h.MinutesAgo)))
                 .OrderByDescending(h => h.HitTime)
                 .ToList();
     }

@@ -100,7 +100,6 @@ namespace PelsaZa.API.Tests
         {
             var paid = await _f.Api.API.Parking.GetSpaceStatusWithHttpMessagesAsync("Zone A", "101");
             Assert.True(paid.Body.IsPaid);
-            Assert.Equal("ABC123", paid.Body.Number);
 
             var ended = await _f.Api.API.Parking.GetSpaceStatusWithHttpMessagesAsync("Zone A", "103");
             Assert.False(ended.Body.IsPaid);

@@ -4,7 +4,7 @@ namespace PelsaZa.API.Client
     using Newtonsoft.Json;
 
     /// <summary>
-    /// A vehicle allowed to park in a zone: a paid session (StartTime/EndTime) or a permit (PermitNumber). Number is the plate.
+    /// A vehicle allowed to park in a zone: a paid session (until EndTime) or a permit (PermitNumber). Number is the plate.
     /// </summary>
     public partial class ParkingStatusInfo
     {
@@ -18,17 +18,11 @@ namespace PelsaZa.API.Client
         [JsonProperty(PropertyName = "state")]
         public string State { get; set; }
 
-        [JsonProperty(PropertyName = "zone")]
-        public string Zone { get; set; }
-
         [JsonProperty(PropertyName = "space")]
         public string Space { get; set; }
 
         [JsonProperty(PropertyName = "permitNumber")]
         public string PermitNumber { get; set; }
-
-        [JsonProperty(PropertyName = "startTime")]
-        public DateTime? StartTime { get; set; }
 
         [JsonProperty(PropertyName = "endTime")]
         public DateTime? EndTime { get; set; }

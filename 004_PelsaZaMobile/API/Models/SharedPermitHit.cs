@@ -15,12 +15,6 @@ namespace PelsaZa.API.Client
         [JsonProperty(PropertyName = "hitUid")]
         public Guid? HitUid { get; set; }
 
-        [JsonProperty(PropertyName = "readUid")]
-        public Guid? ReadUid { get; set; }
-
-        [JsonProperty(PropertyName = "vehUid")]
-        public Guid? VehUid { get; set; }
-
         [JsonProperty(PropertyName = "permitNumber")]
         public string PermitNumber { get; set; }
 

@@ -1,6 +1,5 @@
 namespace PelsaZa.API.Client
 {
-    using System;
     using Newtonsoft.Json;
 
     /// <summary>
@@ -11,12 +10,6 @@ namespace PelsaZa.API.Client
         public SpaceAssignment()
         {
         }
-
-        [JsonProperty(PropertyName = "btrUid")]
-        public Guid? BtrUid { get; set; }
-
-        [JsonProperty(PropertyName = "btlUid")]
-        public Guid? BtlUid { get; set; }
 
         [JsonProperty(PropertyName = "btrSpace")]
         public string BtrSpace { get; set; }
