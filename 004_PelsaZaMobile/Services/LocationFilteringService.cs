@@ -107,10 +107,8 @@ namespace PelsaZa.Mobile.Services
         {
             return new LocationNotes
             {
-                LocationUid = location.loc_uid,
                 DisplayName = location.loc_display_name,
-                Notes = location.loc_notes,
-                DefaultStateId = location.loc_default_state_id
+                Notes = location.loc_notes
             };
         }
     }

@@ -60,7 +60,6 @@ namespace PelsaZa.Mobile.Services
                     Plate = parameters.PlateNumber,
                     State = parameters.State.State_display_name,
                     State_Id = parameters.State.State_id,
-                    ZoneUid = parameters.Zone?.pr_uid,
                     X = parameters.X,
                     Y = parameters.Y
                 };
@@ -114,7 +113,6 @@ namespace PelsaZa.Mobile.Services
         public async Task DisplaySearchResults(IDisplaySearchResultsParameters parameters)
         {
             VehicleInfo vehicle = parameters.Vehicle;
-            vehicle.ZoneUid = parameters.Zone?.pr_uid ?? vehicle.ZoneUid;
             // A searched vehicle is a parking citation; only the non-parking start sets it true.
             _applicationInfo.IsNonParking = false;
             _applicationInfo.CurrentChalk = await _vehicleDataAccess.GetActiveTireChalk(vehicle.Plate, vehicle.State_Id);
@@ -160,8 +158,6 @@ namespace PelsaZa.Mobile.Services
                 Color_Id = vehicle.veh_color_id,
                 Style_Id = vehicle.veh_style_id,
                 Permit = permit?.per_number,
-                PermitIsValid = permit != null && zone != null && permit.pr_uid == zone.pr_uid,
-                ZoneUid = zone?.pr_uid,
                 X = x,
                 Y = y,
                 CurrentNotification = await _vehicleDataAccess.GetCurrentNotification(vehicle.veh_uid, vehicle.veh_license_plate, vehicle.veh_state_id),

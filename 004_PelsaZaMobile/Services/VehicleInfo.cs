@@ -46,11 +46,6 @@ namespace PelsaZa.Mobile.Services
         /// The permit number, null when the vehicle has none.
         /// </summary>
         public string Permit { get; set; }
-        /// <summary>
-        /// True when the permit is valid for the searched zone.
-        /// </summary>
-        public bool PermitIsValid { get; set; }
-        public Guid? ZoneUid { get; set; }
         public double X { get; set; }
         public double Y { get; set; }
         /// <summary>

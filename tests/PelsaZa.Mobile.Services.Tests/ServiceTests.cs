@@ -60,7 +60,7 @@ namespace PelsaZa.Mobile.Services.Tests
             await _search.DisplaySearchResults(new DisplaySearchResultsParameters(found, found.X, found.Y, LotC));
 
             Assert.Equal(vehicle.veh_uid, found.Veh_uid);
-            Assert.Equal(("ABC123", "Ohio", 2, "P-77", true), (found.Plate, found.State, found.Make_Id, found.Permit, found.PermitIsValid));
+            Assert.Equal(("ABC123", "Ohio", 2, "P-77"), (found.Plate, found.State, found.Make_Id, found.Permit));
             Assert.Same(found, shown);
         }
 

@@ -102,15 +102,6 @@ namespace PelsaZa.Enforcement.ViewModels
             };
         }
 
-        /// <summary>
-        /// Back to the vehicle step with no step passed.
-        /// </summary>
-        public void ResetState()
-        {
-            Forget(ScreenState.Vehicle);
-            Move(true, ScreenState.Vehicle);
-        }
-
         private void Move(bool open, ScreenState target)
         {
             if (open)

@@ -84,12 +84,6 @@ namespace PelsaZa.Enforcement.ViewModels
             };
         }
 
-        public void ResetState()
-        {
-            Forget(ScreenState.Vehicle);
-            Move(true, ScreenState.Vehicle);
-        }
-
         private void Move(bool open, ScreenState target)
         {
             if (open)

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using PelsaZa.Data.Model;
@@ -49,9 +48,5 @@ namespace PelsaZa.Data.Mobile.Repository.DataAccess
         /// Stores an image of a read (read_uid: the hit id).
         /// </summary>
         Task<bool> InsertImage(LPR_Image image);
-        /// <summary>
-        /// The images stored on the device for the read; empty when none.
-        /// </summary>
-        Task<List<LPR_Image>> GetImagesForRead(Guid readUid);
     }
 }

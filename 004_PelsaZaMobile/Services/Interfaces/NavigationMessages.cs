@@ -1,4 +1,3 @@
-using PelsaZa.Mobile.UI.ViewModels;
 using Xamarin.Forms;
 
 namespace PelsaZa.Mobile.Services.Interfaces
@@ -17,11 +16,9 @@ namespace PelsaZa.Mobile.Services.Interfaces
     /// </summary>
     public interface IClosingSearchableListMessage
     {
-        SearchableListType ListType { get; set; }
     }
 
     public class ClosingSearchableListMessage : IClosingSearchableListMessage
     {
-        public SearchableListType ListType { get; set; }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace PelsaZa.Mobile.Services.Models
 {
     /// <summary>
@@ -7,9 +5,7 @@ namespace PelsaZa.Mobile.Services.Models
     /// </summary>
     public class LocationNotes
     {
-        public Guid LocationUid { get; set; }
         public string DisplayName { get; set; }
         public string Notes { get; set; }
-        public int DefaultStateId { get; set; }
     }
 }

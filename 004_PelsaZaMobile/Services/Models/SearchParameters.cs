@@ -59,24 +59,21 @@ namespace PelsaZa.Mobile.Services.Models
     public interface IDisplaySearchResultsParameters
     {
         VehicleInfo Vehicle { get; }
-        double X { get; }
-        double Y { get; }
         Zones Zone { get; }
     }
 
     public class DisplaySearchResultsParameters : IDisplaySearchResultsParameters
     {
+        /// <summary>
+        /// x and y (the search screen's position) are not kept.
+        /// </summary>
         public DisplaySearchResultsParameters(VehicleInfo vehicle, double x, double y, Zones zone)
         {
             Vehicle = vehicle;
-            X = x;
-            Y = y;
             Zone = zone;
         }
 
         public VehicleInfo Vehicle { get; }
-        public double X { get; }
-        public double Y { get; }
         public Zones Zone { get; }
     }
 }

@@ -229,7 +229,7 @@ namespace PelsaZa.Mobile.UI.ViewModels
             {
                 ItemSelected?.Invoke(choice, EventArgs.Empty);
             }
-            MessagingCenter.Send<IClosingSearchableListMessage>(new ClosingSearchableListMessage { ListType = ListType }, "SearchableListClosing");
+            MessagingCenter.Send<IClosingSearchableListMessage>(new ClosingSearchableListMessage(), "SearchableListClosing");
         }
     }
 }

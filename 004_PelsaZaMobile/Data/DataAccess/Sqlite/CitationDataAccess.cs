@@ -130,11 +130,5 @@ namespace PelsaZa.Data.Mobile.Repository.DataAccess
         {
             return Run(async db => await db.InsertAsync(image) == 1, false, nameof(InsertImage));
         }
-
-        public Task<List<LPR_Image>> GetImagesForRead(Guid readUid)
-        {
-            return Run(db => db.Table<LPR_Image>().Where(x => x.read_uid == readUid).ToListAsync(),
-                new List<LPR_Image>(), nameof(GetImagesForRead));
-        }
     }
 }
