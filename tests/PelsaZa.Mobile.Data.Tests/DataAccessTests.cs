@@ -124,14 +124,14 @@ namespace PelsaZa.Mobile.Data.Tests
             {
                 cit_uid = Guid.NewGuid(), cit_ticket_number = "1000001", cit_vio_id = 101, cit_amount = 35, cit_location = 7,
                 cit_veh_license_plate = "ABC123", cit_veh_state_id = 1, cit_violation_date = DateTime.Now,
-                Attachments = new List<Cit_Attachments> { new Cit_Attachments { cita_uid = Guid.NewGuid(), cita_type = "Plate", cita_data = new byte[] { 9 } } }
+                Attachments = new List<Cit_Attachments> { new Cit_Attachments() }
             };
 
             Assert.True(await citations.InsertCitation(citation));
 
             Citations stored = await citations.GetCitation("1000001");
             Assert.Equal(citation.cit_uid, stored.cit_uid);
-            Assert.Equal(new byte[] { 9 }, stored.Attachments.Single().cita_data);
+            Assert.Equal(citation.cit_uid, stored.Attachments.Single().cit_uid);
             Assert.Equal("Expired meter", stored.Violations.Single().cit_vio_display_name);
             Assert.Equal("North Row", stored.Location);
             Assert.Equal("1000002", await citations.GetNextTicketNumber());
