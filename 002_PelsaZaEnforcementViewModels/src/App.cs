@@ -13,9 +13,6 @@ namespace PelsaZa.Enforcement
     /// </summary>
     public class App : Application
     {
-        /// <summary>
-        /// The settings file is the one the start program named in SettingsService.SettingsPath.
-        /// </summary>
         public App()
         {
             Resources.Add("errorColor", Color.Red);

@@ -21,7 +21,7 @@ namespace PelsaZa.Data.Mobile.Repository
         /// Opens (creating) the database the settings name and, when it holds no states yet, fills
         /// it from the seed file (seed.json beside the program when none is given). True when seeded.
         /// </summary>
-        public static bool SeedIfEmpty(ISettingsService settingsService, string seedPath = null)
+        public static bool SeedIfEmpty(SettingsService settingsService, string seedPath = null)
         {
             return SeedIfEmpty(DeviceDatabase.GetPath(settingsService), seedPath ?? DefaultSeedPath);
         }

@@ -17,10 +17,10 @@ namespace PelsaZa.Data.Mobile.Repository
         public const string DefaultPath = "pelsaza.db3";
 
         private readonly object _lock = new object();
-        private readonly ISettingsService _settingsService;
+        private readonly SettingsService _settingsService;
         private SQLiteAsyncConnection _connection;
 
-        public DeviceDatabase(ISettingsService settingsService)
+        public DeviceDatabase(SettingsService settingsService)
         {
             _settingsService = settingsService;
         }
@@ -35,14 +35,9 @@ namespace PelsaZa.Data.Mobile.Repository
         /// <summary>
         /// The database file named by the settings, as a full path.
         /// </summary>
-        public static string GetPath(ISettingsService settingsService)
+        public static string GetPath(SettingsService settingsService)
         {
-            if (settingsService is SettingsService settings)
-            {
-                return settings.GetPath("DatabasePath", DefaultPath);
-            }
-            string path = settingsService.GetSetting<string>("DatabasePath");
-            return System.IO.Path.GetFullPath(string.IsNullOrEmpty(path) ? DefaultPath : path);
+            return settingsService.GetPath("DatabasePath", DefaultPath);
         }
 
         /// <summary>

@@ -13,15 +13,14 @@ namespace PelsaZa.Mobile.Logging
         private readonly object _lock = new object();
         private readonly string _path;
 
-        public LoggingManager(ISettingsService settingsService)
+        public LoggingManager(SettingsService settingsService)
         {
             string path = settingsService.GetSetting<string>("LogPath");
             if (string.IsNullOrEmpty(path))
             {
                 path = "pelsaza.log";
             }
-            string folder = settingsService is SettingsService settings ? settings.Folder : AppContext.BaseDirectory;
-            _path = Path.GetFullPath(Path.Combine(folder, path));
+            _path = Path.GetFullPath(Path.Combine(settingsService.Folder, path));
         }
 
         public ILogger GetLogger(string name)
@@ -56,10 +55,25 @@ namespace PelsaZa.Mobile.Logging
                 _name = name;
             }
 
-            public void Error(Exception ex, string where) => _manager.Write("ERROR", _name, where, ex?.ToString());
-            public void Error(string text, string where) => _manager.Write("ERROR", _name, where, text);
-            public void Info(string text, string where) => _manager.Write("INFO", _name, where, text);
-            public void Debug(string text, string where) => _manager.Write("DEBUG", _name, where, text);
+            public void Error(Exception ex, string where)
+            {
+                _manager.Write("ERROR", _name, where, ex?.ToString());
+            }
+
+            public void Error(string text, string where)
+            {
+                _manager.Write("ERROR", _name, where, text);
+            }
+
+            public void Info(string text, string where)
+            {
+                _manager.Write("INFO", _name, where, text);
+            }
+
+            public void Debug(string text, string where)
+            {
+                _manager.Write("DEBUG", _name, where, text);
+            }
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using PelsaZa.Data.Mobile.Repository.DataAccess;
 using PelsaZa.Data.Model;
@@ -23,8 +22,6 @@ namespace PelsaZa.Mobile.Services
         private readonly ICitationDataAccess _citationDataAccess;
         private readonly IVehicleDataAccess _vehicleDataAccess;
         private readonly ILogger _logger;
-        // One save at a time, so two saves never take the same ticket number.
-        private readonly SemaphoreSlim _saving = new SemaphoreSlim(1, 1);
 
         public IssueCitationService(
             ApplicationInfo applicationInfo,
@@ -47,7 +44,6 @@ namespace PelsaZa.Mobile.Services
         {
             List<string> ticketNumbers = new List<string>();
             List<Cit_Violation_Codes_Ref> violations = citation?.Violations ?? new List<Cit_Violation_Codes_Ref>();
-            await _saving.WaitAsync();
             try
             {
                 foreach (Cit_Violation_Codes_Ref violation in violations)
@@ -73,10 +69,6 @@ namespace PelsaZa.Mobile.Services
             catch (Exception ex)
             {
                 _logger.Error(ex, nameof(SaveCitation));
-            }
-            finally
-            {
-                _saving.Release();
             }
             return ticketNumbers;
         }

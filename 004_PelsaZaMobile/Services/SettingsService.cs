@@ -12,12 +12,10 @@ namespace PelsaZa.Mobile.Services
     public class SettingsService : ISettingsService
     {
         /// <summary>
-        /// The settings file: the PELSAZA_SETTINGS environment variable, else settings.json beside
-        /// the program.
+        /// The settings file: settings.json beside the program unless the start program names
+        /// another.
         /// </summary>
-        public static string SettingsPath { get; set; } =
-            Environment.GetEnvironmentVariable("PELSAZA_SETTINGS")
-            ?? Path.Combine(AppContext.BaseDirectory, "settings.json");
+        public static string SettingsPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "settings.json");
 
         private readonly object _lock = new object();
         private readonly string _path;
