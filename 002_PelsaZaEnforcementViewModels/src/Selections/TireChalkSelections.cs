@@ -1,8 +1,7 @@
 namespace PelsaZa.Enforcement.ViewModels
 {
     /// <summary>
-    /// The entries of a tire chalk, as ITireChalkValidator takes them. No screen here records a
-    /// chalk, so nothing is held yet.
+    /// The entries of a tire chalk, as ITireChalkValidator takes them. It has no members.
     /// </summary>
     public class TireChalkSelections
     {

@@ -1,8 +1,7 @@
 namespace PelsaZa.Enforcement.ViewModels
 {
     /// <summary>
-    /// The boot/tow step's result, as IBootTowValidator names it. No screen here validates a
-    /// boot/tow, so it holds nothing yet.
+    /// The boot/tow step's result, as IBootTowValidator names it. It has no members.
     /// </summary>
     public class BootTowValidationResult
     {

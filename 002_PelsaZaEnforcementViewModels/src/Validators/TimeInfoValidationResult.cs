@@ -1,8 +1,7 @@
 namespace PelsaZa.Enforcement.ViewModels
 {
     /// <summary>
-    /// The tire chalk time step's result, as ITireChalkValidator names it. No screen here validates
-    /// a chalk, so it holds nothing yet.
+    /// The tire chalk time step's result, as ITireChalkValidator names it. It has no members.
     /// </summary>
     public class TimeInfoValidationResult
     {

@@ -3,7 +3,8 @@ using SimpleMvvmToolkit.Express;
 namespace PelsaZa.Enforcement.ViewModels
 {
     /// <summary>
-    /// The map of reads. It only names the sender of a citation's vehicle here.
+    /// The map of reads: a sender of "LoadCitationVehicleDetails", which IssueCitationViewModel
+    /// subscribes to. It has no members.
     /// </summary>
     public class MapViewModel : ViewModelBase<MapViewModel>
     {

@@ -3,7 +3,8 @@ using SimpleMvvmToolkit.Express;
 namespace PelsaZa.Enforcement.ViewModels
 {
     /// <summary>
-    /// One shared permit hit. It only names the sender of a citation's vehicle here.
+    /// One shared permit hit: a sender of "LoadCitationVehicleDetails", which IssueCitationViewModel
+    /// subscribes to. It has no members.
     /// </summary>
     public class SharedPermitHitDetailsViewModel : ViewModelBase<SharedPermitHitDetailsViewModel>
     {

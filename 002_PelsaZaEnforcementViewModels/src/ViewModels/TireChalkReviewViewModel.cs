@@ -3,7 +3,8 @@ using SimpleMvvmToolkit.Express;
 namespace PelsaZa.Enforcement.ViewModels
 {
     /// <summary>
-    /// The review of a tire chalk. It only names the sender of a citation's vehicle here.
+    /// The review of a tire chalk: a sender of "LoadCitationVehicleDetails", which
+    /// IssueCitationViewModel subscribes to. It has no members.
     /// </summary>
     public class TireChalkReviewViewModel : ViewModelBase<TireChalkReviewViewModel>
     {

@@ -10,9 +10,7 @@ namespace PelsaZa.Enforcement.Views
     public partial class MainMenu : ContentPage
     {
         /// <summary>
-        /// The view model of the screen each entry opens. An entry joins by naming its view model
-        /// here, e.g. { "Complaint", typeof(ViewModels.ComplaintViewModel) }; until then a tap on
-        /// it does nothing.
+        /// The view model of the screen each entry opens, by the entry's CommandParameter.
         /// </summary>
         static readonly Dictionary<string, Type> Screens = new Dictionary<string, Type>
         {
