@@ -48,8 +48,6 @@ namespace PelsaZa.Enforcement.ViewModels
 
         public List<Boot_Tow> Boots => _records.Where(x => !x.bt_is_tow).ToList();
         public List<Boot_Tow> Tows => _records.Where(x => x.bt_is_tow).ToList();
-        public bool HasNoBoots => !_records.Any(x => !x.bt_is_tow);
-        public bool HasNoTows => !_records.Any(x => x.bt_is_tow);
 
         /// <summary>
         /// The boot or tow the commands act on.
@@ -78,8 +76,6 @@ namespace PelsaZa.Enforcement.ViewModels
         {
             NotifyPropertyChanged(m => m.Boots);
             NotifyPropertyChanged(m => m.Tows);
-            NotifyPropertyChanged(m => m.HasNoBoots);
-            NotifyPropertyChanged(m => m.HasNoTows);
         }
 
         async void AddActivity()

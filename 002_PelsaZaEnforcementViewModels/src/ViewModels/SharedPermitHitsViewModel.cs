@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Input;
 using PelsaZa.Mobile.Services;
 using PelsaZa.Mobile.Services.Models;
 using PelsaZa.Mobile.UI.ViewModels;
@@ -14,15 +13,11 @@ namespace PelsaZa.Enforcement.ViewModels
     /// </summary>
     public class SharedPermitHitsViewModel : ViewModelBase<SharedPermitHitsViewModel>, IViewModel
     {
-        readonly ISharedPermitHitsService _sharedPermitHitsService;
-
         List<SharedPermitHit> _hits;
 
         public SharedPermitHitsViewModel(ISharedPermitHitsService sharedPermitHitsService)
         {
-            _sharedPermitHitsService = sharedPermitHitsService;
-            RefreshCommand = new Command(Refresh);
-            Refresh();
+            Hits = sharedPermitHitsService.GetSharedPermitHits().ToList();
         }
 
         public INavigation Navigation { get; set; }
@@ -35,17 +30,7 @@ namespace PelsaZa.Enforcement.ViewModels
             {
                 _hits = value;
                 NotifyPropertyChanged(m => m.Hits);
-                NotifyPropertyChanged(m => m.HasNoHits);
             }
-        }
-
-        public bool HasNoHits => Hits == null || Hits.Count == 0;
-
-        public ICommand RefreshCommand { get; private set; }
-
-        void Refresh()
-        {
-            Hits = _sharedPermitHitsService.GetSharedPermitHits().ToList();
         }
     }
 }

@@ -43,15 +43,6 @@ namespace PelsaZa.Enforcement.Views
             base.OnDisappearing();
         }
 
-        /// <summary>
-        /// The back key asks before the citation is dropped, as the cancel button does.
-        /// </summary>
-        protected override bool OnBackButtonPressed()
-        {
-            ((IssueCitationViewModel)BindingContext).CancelCommand.Execute(null);
-            return true;
-        }
-
         void Unsubscribe()
         {
             MessagingCenter.Unsubscribe<IssueCitationViewModel>(this, "CancelIssueCitation");

@@ -27,7 +27,6 @@ namespace PelsaZa.Mobile.UI.ViewModels
         private List<SearchableListItem> _allItems = new List<SearchableListItem>();
         private List<SearchableListItem> _items = new List<SearchableListItem>();
         private string _searchText;
-        private bool _closed;
 
         public SearchableListViewModel(ApplicationInfo applicationInfo, IZoneDataAccess zoneDataAccess,
             IPermissionDataAccess permissionDataAccess, ICitationDataAccess citationDataAccess)
@@ -216,11 +215,6 @@ namespace PelsaZa.Mobile.UI.ViewModels
         /// </summary>
         private async void Close(object choice)
         {
-            if (_closed)
-            {
-                return;
-            }
-            _closed = true;
             if (Navigation != null && Navigation.ModalStack.Count > 0)
             {
                 await Navigation.PopModalAsync();
