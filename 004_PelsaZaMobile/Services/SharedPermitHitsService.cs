@@ -11,8 +11,9 @@ namespace PelsaZa.Mobile.Services
 {
     /// <summary>
     /// Keeps the shared permit hits the server reports, asking it when created and then every
-    /// SharedPermitHitsPollSeconds (0: never), on the main thread. When the hits change it sends "SharedPermitHit" with their number; PlayHitAudio
-    /// is set when new ones came, so the title bar plays the hit sound through IAudioService.
+    /// SharedPermitHitsPollSeconds (0: never), on the main thread. When the hits change it sends
+    /// "SharedPermitHit" with their number; PlayHitAudio is set when new ones came, so the title bar
+    /// plays the hit sound through IAudioService.
     /// </summary>
     public class SharedPermitHitsService : ISharedPermitHitsService
     {
