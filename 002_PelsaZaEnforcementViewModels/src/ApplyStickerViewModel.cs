@@ -97,8 +97,9 @@ namespace PelsaZa.Enforcement.ViewModels
             HideApplyStickerCommand = new Command(HideApplySticker);
             ApplyStickerCommand = new Command(ApplySticker);
 
-            // Sync is held off while this screen is open. It is turned back on in the finally
-            // block of ApplySticker, whether the save succeeds, fails or throws.
+            // Sync is held off while this screen is open. It is turned back on when the screen
+            // is closed with its hide command, and in the finally block of ApplySticker, whether
+            // the save succeeds, fails or throws.
             _syncService.CanSync = false;
 
             GetStickers();
@@ -137,6 +138,7 @@ namespace PelsaZa.Enforcement.ViewModels
                 Navigation.PopModalAsync();
             }
 
+            _syncService.CanSync = true;
             IsBusy = false;
         }
 

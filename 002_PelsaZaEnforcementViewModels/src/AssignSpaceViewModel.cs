@@ -5,6 +5,7 @@ using PelsaZa.Data.Mobile.Model;
 using PelsaZa.Data.Mobile.Repository.API;
 using PelsaZa.Data.Mobile.Repository.DataAccess;
 using PelsaZa.Data.Model;
+using PelsaZa.Mobile.Localization;
 using PelsaZa.Mobile.Services;
 using PelsaZa.Mobile.UI.ViewModels;
 using SimpleMvvmToolkit.Express;
@@ -21,6 +22,7 @@ namespace PelsaZa.Enforcement.ViewModels
     {
         readonly IBootTowDataAccess _bootTowDataAccess;
         readonly IAPIManager _apiManager;
+        readonly INotificationService _notificationService;
 
         bool _isBusy;
         List<Boot_Tow_Lots> _lots;
@@ -88,10 +90,11 @@ namespace PelsaZa.Enforcement.ViewModels
 
         public ICommand AssignSpaceCommand { get { return _assignSpaceCommand; } }
 
-        public AssignSpaceViewModel(IBootTowDataAccess bootTowDataAccess, IAPIManager apiManager)
+        public AssignSpaceViewModel(IBootTowDataAccess bootTowDataAccess, IAPIManager apiManager, INotificationService notificationService)
         {
             _bootTowDataAccess = bootTowDataAccess;
             _apiManager = apiManager;
+            _notificationService = notificationService;
 
             _hideAssignSpaceCommand = new Command(HideAssignSpace);
             _assignSpaceCommand = new Command(AssignSpace);
@@ -139,17 +142,25 @@ namespace PelsaZa.Enforcement.ViewModels
             // With no lot selected, nothing is sent and the command only clears the busy flag.
             if (SelectedLot != null)
             {
-                var response = await _apiManager.API.BootTow.SetSpaceAssignmentsWithHttpMessagesAsync(_assignSpaceMessage.BootTowUid, SelectedLot.btl_uid);
-                // The returned BtrSpace is written into the received message object itself, which
-                // is then sent back.
-                var space = response.Body.BtrSpace;
+                try
+                {
+                    var response = await _apiManager.API.BootTow.SetSpaceAssignmentsWithHttpMessagesAsync(_assignSpaceMessage.BootTowUid, SelectedLot.btl_uid);
+                    // The returned BtrSpace is written into the received message object itself, which
+                    // is then sent back.
+                    var space = response.Body.BtrSpace;
 
-                _assignSpaceMessage.Space = space;
+                    _assignSpaceMessage.Space = space;
 
-                MessagingCenter.Send(this, "AssignSpace", _assignSpaceMessage);
+                    MessagingCenter.Send(this, "AssignSpace", _assignSpaceMessage);
 
-                IsBusy = false;
-                HideAssignSpace();
+                    IsBusy = false;
+                    HideAssignSpace();
+                }
+                catch (Exception)
+                {
+                    // A refused or failed call (a full lot, no network) leaves the window open.
+                    _notificationService.DisplayToast(AppResources.TowSpaceSetError);
+                }
             }
 
             IsBusy = false;

@@ -17,7 +17,7 @@ namespace PelsaZa.Enforcement.ViewModels
         private bool _isBusy;
         private DateTime _selectedDate;
         private bool _dateErrorIsVisible;
-        private TimeSpan _selectedTime;
+        private TimeSpan? _selectedTime;
         private bool _timeErrorIsVisible;
 
         private ICommand _hideSelectDateTimeCommand;
@@ -72,10 +72,10 @@ namespace PelsaZa.Enforcement.ViewModels
             {
                 var defaultTime = DateTime.Now.TimeOfDay;
 
-                // Zero means unset: the current time of day is stored on first read and kept after
-                // that. A chosen time of exactly 00:00 is read back as the current time.
-                if (_selectedTime != TimeSpan.Zero)
-                    defaultTime = _selectedTime;
+                // Null means unset: the current time of day is stored on first read and kept after
+                // that. A chosen time of 00:00 (midnight) is kept as it is.
+                if (_selectedTime != null)
+                    defaultTime = _selectedTime.Value;
                 else
                     _selectedTime = defaultTime;
 
@@ -177,7 +177,7 @@ namespace PelsaZa.Enforcement.ViewModels
             }
 
             // Validate Time
-            if (SelectedTime == TimeSpan.Zero)
+            if (_selectedTime == null)
             {
                 TimeErrorIsVisible = true;
                 isValid = false;

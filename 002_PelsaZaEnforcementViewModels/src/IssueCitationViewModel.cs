@@ -564,10 +564,8 @@ namespace PelsaZa.Enforcement.ViewModels
             set
             {
                 _selections.PublicComment = value;
-                if (value != null)
-                {
-                    SelectedPublicCommentText = value.ccom_comment_display;
-                }
+                // A cleared comment clears its text too, so the text saved is the chosen one.
+                SelectedPublicCommentText = value?.ccom_comment_display;
                 NotifyPropertyChanged(vm => vm.SelectedPublicComment);
             }
         }
@@ -586,10 +584,7 @@ namespace PelsaZa.Enforcement.ViewModels
             set
             {
                 _selections.PrivateComment = value;
-                if (value != null)
-                {
-                    SelectedPrivateCommentText = value.ccom_comment_display;
-                }
+                SelectedPrivateCommentText = value?.ccom_comment_display;
                 NotifyPropertyChanged(vm => vm.SelectedPrivateComment);
             }
         }
@@ -1155,7 +1150,7 @@ namespace PelsaZa.Enforcement.ViewModels
             SupportingImages = new List<DatabaseImage>();
         }
 
-        private void StartSave()
+        private async void StartSave()
         {
             if (!CitationComplete)
             {
@@ -1172,7 +1167,7 @@ namespace PelsaZa.Enforcement.ViewModels
                 ShowVerifyPlateNumber = true;
                 return;
             }
-            PopulateCitation();
+            await PopulateCitation();
             SaveCitation();
         }
 
@@ -1296,7 +1291,7 @@ namespace PelsaZa.Enforcement.ViewModels
             }
         }
 
-        private void PopulateCitation()
+        private async Task PopulateCitation()
         {
             // MinValue marks a vehicle with no read time. The current time then becomes the
             // violation date and is also kept on the vehicle.
@@ -1350,7 +1345,7 @@ namespace PelsaZa.Enforcement.ViewModels
             }
             if (!string.IsNullOrEmpty(PermitNumber))
             {
-                TryGetPermit();
+                await TryGetPermit();
             }
             if (_applicationInfo.CurrentChalk != null)
             {
@@ -1388,7 +1383,7 @@ namespace PelsaZa.Enforcement.ViewModels
             }
         }
 
-        private async void TryGetPermit()
+        private async Task TryGetPermit()
         {
             try
             {
@@ -1434,7 +1429,7 @@ namespace PelsaZa.Enforcement.ViewModels
                 // on the vehicle, then print. Printing receives every returned number, so one save
                 // can print several citations.
                 _issueCitationService.UpdateRead(Vehicle.Read, citations);
-                SaveImages();
+                await SaveImages();
                 _issueCitationService.RemoveTireChalk();
                 _issueCitationService.UpdateVehicleCitations(Vehicle, CurrentCitation);
                 await BuildCitationForPrinting(SelectedLocation.cit_loc_print_citation, citations.ToArray());
@@ -1460,7 +1455,7 @@ namespace PelsaZa.Enforcement.ViewModels
         /// Saves the context image, then the plate image, then the supporting images, in that
         /// order, on a worker thread. The IsUploaded flag travels with each image.
         /// </summary>
-        private async void SaveImages()
+        private async Task SaveImages()
         {
             await Task.Run(async () =>
             {

@@ -799,6 +799,7 @@ namespace PelsaZa.Enforcement.ViewModels
             if (result.IsValid)
             {
                 CustomerStepIcon = ValidIconPath;
+                CustomerTypeErrorIsVisible = false;
                 FirstNameErrorIsVisible = false;
                 LastNameErrorIsVisible = false;
                 PrimaryIdErrorIsVisible = false;

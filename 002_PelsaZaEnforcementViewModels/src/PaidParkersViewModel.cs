@@ -130,14 +130,11 @@ namespace PelsaZa.Enforcement.ViewModels
         private async void Refresh()
         {
             IsRefreshing = true;
-            await Task.Run(() =>
-            {
-                GetPaidParkers();
-            });
+            await GetPaidParkers();
             IsRefreshing = false;
         }
 
-        private async void GetPaidParkers()
+        private async Task GetPaidParkers()
         {
             UserDialogs.Instance.ShowLoading(AppResources.LoadingMessage);
             var paidparkers = await _permissionDataAccessWeb.GetParkingStatusInfoFromZone(_currentZone);

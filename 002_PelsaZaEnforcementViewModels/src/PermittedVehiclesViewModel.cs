@@ -114,7 +114,7 @@ namespace PelsaZa.Enforcement.ViewModels
             IsBusy = false;
         }
 
-        private async void GetPermittedVehicles()
+        private async Task GetPermittedVehicles()
         {
             UserDialogs.Instance.ShowLoading(AppResources.LoadingMessage);
             var vehicles = await _permissionDataAccessWeb.GetPermittedVehiclesByZone(_currentZone);
@@ -126,10 +126,7 @@ namespace PelsaZa.Enforcement.ViewModels
         private async void Refresh()
         {
             IsRefreshing = true;
-            await Task.Run(() =>
-            {
-                GetPermittedVehicles();
-            });
+            await GetPermittedVehicles();
             IsRefreshing = false;
         }
 

@@ -794,8 +794,8 @@ namespace PelsaZa.Enforcement.ViewModels
                     Hit_uid = Guid.NewGuid(),
                     ReadTime = DateTime.Now,
                     Plate = NonParkingIdentifier,
-                    State = SelectedState.State_display_name,
-                    State_Id = SelectedState.State_id
+                    State = SelectedState?.State_display_name,
+                    State_Id = SelectedState?.State_id ?? 0
                 });
 
                 ClearSearchFields();

@@ -130,6 +130,11 @@ namespace PelsaZa.App.Tests
             Set("entry \"Space number.\"", "103");
             Tap("button: Search");
             Until(() => !Shows(AppResources.PaidParkersTitle), "space 103's session has run out");
+            // a paid parker's citation clears the state; the non-parking start needs none
+            Tap("button: Paid parkers");
+            Phone.WaitFor("ABC123 |");
+            Tap("ABC123 |");
+            Tap("button: Issue Citation");
 
             Pick("picker \"Search type\"", 3);
             Set("entry \"Identifier.\"", "BIKE-7");
@@ -192,6 +197,10 @@ namespace PelsaZa.App.Tests
             Tap("button: Issue Citation");
             Phone.WaitFor("==== Issue Citation");
             Tap("button: Continue");
+            // a comment chosen, then the step left (which clears it), is not saved
+            Choose("Public Comments", "Meter showed expired");
+            Tap("button: Cancel");
+            Tap("button: Continue");
             Choose("Add Violation", "Parked in fire lane");
             Tap("button: Continue");
             Choose("Locations", "Street parking");
@@ -204,6 +213,9 @@ namespace PelsaZa.App.Tests
 
             var citation = Assert.Single(await app.Rows<Citations>(), c => c.cit_veh_license_plate == "PRM200");
             Assert.Equal(103, citation.cit_vio_id);
+            Assert.Null(citation.cit_comment_public);
+            // the permit shown on the vehicle step is linked
+            Assert.Equal(Guid.Parse("b968ab08-d0c7-41e6-a4d0-774542e2b5b7"), citation.cit_per_uid);
             Until(() => Phone.Screen().Contains(citation.cit_ticket_number + " |"), "the vehicle's details list the new citation");
             // the photos are kept as the read's images
             Until(() => app.Rows<LPR_Image>().Result.Count(i => i.read_uid == citation.cit_veh_read_uid && i.image_data.Length > 0) == 2, "both photos stored");
@@ -215,6 +227,10 @@ namespace PelsaZa.App.Tests
         public async Task ApplySticker_StoresTheNotification()
         {
             SearchPlate("ABC123", "California");
+            // sync is held off while the screen is open, and on again once it is closed
+            Tap("button: Apply sticker");
+            Tap("button: Cancel");
+            Assert.True(AppContainer.Container.Resolve<ISyncService>().CanSync);
             Tap("button: Apply sticker");
             Pick("picker \"Notification type\"", 1);
             Tap("button: Apply sticker");
@@ -231,6 +247,8 @@ namespace PelsaZa.App.Tests
             Tap("button: Motor Assist");
             Phone.WaitFor("MOTOR ASSIST");
             Tap("button: Continue");
+            Tap("button: Continue");
+            Assert.True(Shows(AppResources.RequiredCustomerTypeError), Phone.Screen());
             Pick("picker \"Customer type", 2);
             Set("entry \"First name", "Pat");
             Set("entry \"Last name", "Moss");
@@ -239,6 +257,10 @@ namespace PelsaZa.App.Tests
             Set("entry \"strokes", "1,1 5,5; 2,8 9,3");
             Set("entry \"Signers name", "Pat Moss");
             Tap("button: Save");
+            Tap("button: Continue");
+            // back on the customer step, no error is left from the first try
+            Tap("button: Cancel");
+            Assert.False(Shows(AppResources.RequiredCustomerTypeError), Phone.Screen());
             Tap("button: Continue");
             Pick("picker \"Service", 1);
             Pick("picker \"Location", 1);
@@ -283,9 +305,9 @@ namespace PelsaZa.App.Tests
             Open("COMPLAINT");
             Tap("label: ");
             Set("date:", "2026-12-10");
-            Set("time:", "09:30");
+            Set("time:", "00:00");
             Tap("button: OK");
-            Assert.Contains("label: 2026-12-10 09:30", Phone.Screen());
+            Assert.Contains("label: 2026-12-10 00:00", Phone.Screen());
             Tap("button: Continue");
             Set("entry \"Name.\"", "Robin Hale");
             Tap("button: Continue");
@@ -318,6 +340,20 @@ namespace PelsaZa.App.Tests
         public void History_AssignsASpace_FromTheServer()
         {
             Open("History");
+            // South Impound's one space goes to BOOT22; TOW111 is refused there and stays open
+            Tap("BOOT22 |");
+            Tap("button: Assign space");
+            Pick("picker \"Lots\"", 1);
+            Tap("button: Assign Space");
+            Until(() => Phone.CurrentPage is History, "the space screen closes");
+            Tap("TOW111 |");
+            Tap("button: Assign space");
+            Pick("picker \"Lots\"", 1);
+            Tap("button: Assign Space");
+            Phone.WaitFor(AppResources.TowSpaceSetError);
+            Tap("button: Close");
+            Until(() => Phone.CurrentPage is History, "the space screen closes after a refusal");
+
             Tap("BOOT22 |");
             Tap("button: Assign space");
             Pick("picker \"Lots\"", 0);
