@@ -131,9 +131,7 @@ namespace PelsaZa.App.Tests
             Tap("button: Search");
             Until(() => !Shows(AppResources.PaidParkersTitle), "space 103's session has run out");
             // a paid parker's citation clears the state; the non-parking start needs none
-            Tap("button: Paid parkers");
-            Phone.WaitFor("ABC123 |");
-            Tap("ABC123 |");
+            Choose("Paid parkers", "ABC123 |");
             Tap("button: Issue Citation");
 
             Pick("picker \"Search type\"", 3);
@@ -339,25 +337,24 @@ namespace PelsaZa.App.Tests
         [Fact]
         public void History_AssignsASpace_FromTheServer()
         {
+            static void AssignSpace(string row, int lot)
+            {
+                Tap(row);
+                Tap("button: Assign space");
+                Pick("picker \"Lots\"", lot);
+                Tap("button: Assign Space");
+            }
+
             Open("History");
             // South Impound's one space goes to BOOT22; TOW111 is refused there and stays open
-            Tap("BOOT22 |");
-            Tap("button: Assign space");
-            Pick("picker \"Lots\"", 1);
-            Tap("button: Assign Space");
+            AssignSpace("BOOT22 |", 1);
             Until(() => Phone.CurrentPage is History, "the space screen closes");
-            Tap("TOW111 |");
-            Tap("button: Assign space");
-            Pick("picker \"Lots\"", 1);
-            Tap("button: Assign Space");
+            AssignSpace("TOW111 |", 1);
             Phone.WaitFor(AppResources.TowSpaceSetError);
             Tap("button: Close");
             Until(() => Phone.CurrentPage is History, "the space screen closes after a refusal");
 
-            Tap("BOOT22 |");
-            Tap("button: Assign space");
-            Pick("picker \"Lots\"", 0);
-            Tap("button: Assign Space");
+            AssignSpace("BOOT22 |", 0);
 
             Until(() => Phone.CurrentPage is History, "the space screen closes");
             Until(() => Phone.Screen().Split('\n').Any(l => l.Contains("BOOT22 |") && l.Contains("| N-02")), "History shows the space");
