@@ -72,7 +72,7 @@ namespace PelsaZa.Enforcement.ViewModels
         private const string ValidIconPath = "valid.png";
 
         // Field Error Visibility
-        private bool _vehicleTypeErrorIsVisble;
+        private bool _vehicleTypeErrorIsVisible;
         private bool _vehicleMakeErrorIsVisible;
         private bool _vehicleColorErrorIsVisible;
         private bool _vehicleStyleErrorIsVisible;
@@ -272,10 +272,10 @@ namespace PelsaZa.Enforcement.ViewModels
         #region Required Field Presentation Properties
         public bool VehicleTypeErrorIsVisible
         {
-            get => _vehicleTypeErrorIsVisble;
+            get => _vehicleTypeErrorIsVisible;
             set
             {
-                _vehicleTypeErrorIsVisble = value;
+                _vehicleTypeErrorIsVisible = value;
                 NotifyPropertyChanged(vm => vm.VehicleTypeErrorIsVisible);
             }
         }
@@ -1940,9 +1940,9 @@ namespace PelsaZa.Enforcement.ViewModels
         {
             await Task.Run(async () =>
             {
-                bool hasEnforcmenetProfile =
+                bool hasEnforcementProfile =
                     await _zoneService.CheckZoneAllowsCitations(_applicationInfo.CurrentRestrictionZone.pr_uid);
-                if (!_applicationInfo.DisplayingZoneDoesNotAllowCitations && !hasEnforcmenetProfile)
+                if (!_applicationInfo.DisplayingZoneDoesNotAllowCitations && !hasEnforcementProfile)
                 {
                     _applicationInfo.DisplayingZoneDoesNotAllowCitations = true;
                     await UserDialogs.Instance.AlertAsync(AppResources.ZoneAlertConfigurationWarningMessage,

@@ -961,7 +961,7 @@ namespace PelsaZa.Enforcement.ViewModels
 
             if (zone != null)
             {
-                await _zoneService.DispayZoneAlerts(zone.pr_uid);
+                await _zoneService.DisplayZoneAlerts(zone.pr_uid);
             }
 
             // Clearing this flag here, or on "SearchableListClosing", lets the zone list open

@@ -13,6 +13,6 @@ namespace PelsaZa.Mobile.Services
         /// <summary>
         /// Shows the zone's alerts as alerts, one after the other.
         /// </summary>
-        Task DispayZoneAlerts(Guid zoneUid);
+        Task DisplayZoneAlerts(Guid zoneUid);
     }
 }

@@ -30,7 +30,7 @@ namespace PelsaZa.Mobile.Services
         /// Each line of the zone's alerts is one alert, titled with the zone's name; the next one
         /// shows when the officer has closed the previous one.
         /// </summary>
-        public async Task DispayZoneAlerts(Guid zoneUid)
+        public async Task DisplayZoneAlerts(Guid zoneUid)
         {
             Zones zone = await _zoneDataAccess.GetZone(zoneUid);
             if (zone == null || string.IsNullOrWhiteSpace(zone.pr_alerts))
