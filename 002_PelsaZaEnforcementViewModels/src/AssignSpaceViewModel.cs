@@ -147,9 +147,7 @@ namespace PelsaZa.Enforcement.ViewModels
                     var response = await _apiManager.API.BootTow.SetSpaceAssignmentsWithHttpMessagesAsync(_assignSpaceMessage.BootTowUid, SelectedLot.btl_uid);
                     // The returned BtrSpace is written into the received message object itself, which
                     // is then sent back.
-                    var space = response.Body.BtrSpace;
-
-                    _assignSpaceMessage.Space = space;
+                    _assignSpaceMessage.Space = response.Body.BtrSpace;
 
                     MessagingCenter.Send(this, "AssignSpace", _assignSpaceMessage);
 

@@ -1203,10 +1203,7 @@ namespace PelsaZa.Enforcement.ViewModels
             }
             else
             {
-                if (!result.Success)
-                {
-                    _notificationService.DisplayToast(AppResources.CameraLoadError);
-                }
+                _notificationService.DisplayToast(AppResources.CameraLoadError);
             }
         }
 
@@ -1389,8 +1386,7 @@ namespace PelsaZa.Enforcement.ViewModels
             {
                 // Guid.Empty from the lookup means no permit matched. It is stored as null below,
                 // so the citation carries no permit link.
-                Guid permitId = await _permissionDataAccess.GetPermitID(PermitNumber);
-                CurrentCitation.cit_per_uid = permitId;
+                CurrentCitation.cit_per_uid = await _permissionDataAccess.GetPermitID(PermitNumber);
                 if (CurrentCitation.cit_per_uid == Guid.Empty)
                 {
                     CurrentCitation.cit_per_uid = null;
@@ -1422,7 +1418,7 @@ namespace PelsaZa.Enforcement.ViewModels
             List<string> citations = await _issueCitationService.SaveCitation(CurrentCitation);
             // An empty list from the service means nothing was saved. In that case the error toast
             // is shown, the page stays open, and CanSync stays off.
-            if (citations.Count() != 0)
+            if (citations.Count != 0)
             {
                 // After a successful save the steps run in this order: link the read to the new
                 // citation numbers, store the images, remove the tire chalk, record the citation

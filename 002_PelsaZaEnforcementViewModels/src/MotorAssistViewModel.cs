@@ -3,6 +3,7 @@ using PelsaZa.Data.Model;
 using PelsaZa.Data.Mobile.Repository.DataAccess;
 using PelsaZa.Mobile.Localization;
 using PelsaZa.Mobile.Services;
+using PelsaZa.Mobile.UI.Factories;
 using PelsaZa.Mobile.UI.ViewModels;
 using SimpleMvvmToolkit.Express;
 using System;
@@ -920,7 +921,7 @@ namespace PelsaZa.Enforcement.ViewModels
 
             // This needs Vehicle, Location and Service to be set, because all three are
             // dereferenced here. PrimaryId is written to both mapp_Employee_DL and mapp_Number.
-            var newMappEntry = new Data.Model.MAPP
+            var newMappEntry = new MAPP
             {
                 mapp_UID = Guid.NewGuid(),
                 mapp_Arrived = DateTime.Now,
@@ -962,15 +963,14 @@ namespace PelsaZa.Enforcement.ViewModels
             };
 
             // InsertMAPP reports success as a bool. On true the finish screen opens with the new
-            // assist and the page beneath it is popped; on false a toast
-            // is shown and the page stays open with the entered data, so the save can be tried
-            // again.
+            // assist and the page beneath it is popped; on false a toast is shown and the page
+            // stays open with the entered data, so the save can be tried again.
             var mappInserted = await _mappDataAccess.InsertMAPP(newMappEntry, mappSignature, _applicationInfo.Personnel.psnl_full_name);
 
             if (mappInserted)
             {
                 _notificationService.DisplayToast(AppResources.MotorAssistSaveMessage);
-                await Navigation.PushModalAsync(Mobile.UI.Factories.PageFactory.CreatePage(typeof(FinishMotorAssistViewModel)));
+                await Navigation.PushModalAsync(PageFactory.CreatePage(typeof(FinishMotorAssistViewModel)));
                 await Navigation.PopAsync();
                 MessagingCenter.Send(this, "LoadMotorAssist", newMappEntry);
             }
@@ -991,7 +991,7 @@ namespace PelsaZa.Enforcement.ViewModels
         /// </summary>
         void Cancel()
         {
-            MessagingCenter.Send<MotorAssistViewModel>(this, "CancelMotorAssist");
+            MessagingCenter.Send(this, "CancelMotorAssist");
         }
 
         /// <summary>

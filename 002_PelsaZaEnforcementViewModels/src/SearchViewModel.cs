@@ -188,7 +188,7 @@ namespace PelsaZa.Enforcement.ViewModels
                 Navigation.PushModalAsync(page);
                 // The notes page is created before "LoadLocationNotes" is sent so that it can
                 // receive the message.
-                MessagingCenter.Send<ILoadLocationNotesMessage>(sender.Message, "LoadLocationNotes");
+                MessagingCenter.Send(sender.Message, "LoadLocationNotes");
             });
             // A list that closes without a choice never reaches SetZoneSelection, so the zone
             // guard is released here instead.
@@ -893,11 +893,8 @@ namespace PelsaZa.Enforcement.ViewModels
         /// </summary>
         private async void SetIsPaidIsLive()
         {
-            bool isPaidLot = await _restrictionHelper.IsPaidLot(SelectedZone);
-            _applicationInfo.IsPaidLot = isPaidLot;
-
-            isPaidLot = await _restrictionHelper.IsLiveLookupLot(SelectedZone);
-            _applicationInfo.LiveLookups = isPaidLot;
+            _applicationInfo.IsPaidLot = await _restrictionHelper.IsPaidLot(SelectedZone);
+            _applicationInfo.LiveLookups = await _restrictionHelper.IsLiveLookupLot(SelectedZone);
         }
 
         private void NavigateToVehicleDetails(VehicleInfo vehicleInfo)
@@ -1105,7 +1102,7 @@ namespace PelsaZa.Enforcement.ViewModels
             States_Ref state = null;
             if (stateId == 0)
             {
-                state = _applicationInfo.States.Where(x => x.State_is_default == true).FirstOrDefault();
+                state = _applicationInfo.States.Where(x => x.State_is_default).FirstOrDefault();
             }
             else
             {

@@ -79,7 +79,7 @@ namespace PelsaZa.Enforcement.Controls
             MessagingCenter.Subscribe<ISharedPermitHitMessage>(
                 this,
                 "SharedPermitHit",
-                (ISharedPermitHitMessage sender) =>
+                sender =>
                 {
                     // The setter touches UI elements, so the update is marshalled to the main
                     // thread whatever thread sent the message.
