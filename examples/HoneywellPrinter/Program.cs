@@ -1,4 +1,4 @@
-// Example of the printer binding (001_Honeywell): connects to a printer by Bluetooth address, shows what the
+// Example of the printer binding (Honeywell): connects to a printer by Bluetooth address, shows what the
 // printer reports, changes one Bluetooth setting and reads it back, and prints a line of text.
 // Usage: HoneywellPrinterExample <bluetooth address> [text to print]
 // (HONEYWELL_BT_PORTS maps the address to the printer stand-in's loopback port, see README.)

@@ -70,18 +70,18 @@ namespace PelsaZa.Mobile.Data.Tests
         }
 
         /// <summary>
-        /// The seed file shipped in 004_PelsaZaMobile.
+        /// The seed file shipped in PelsaZa.Mobile.
         /// </summary>
         public static string SeedPath
         {
             get
             {
                 DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-                while (!File.Exists(Path.Combine(dir.FullName, "004_PelsaZaMobile", "Data", "seed.json")))
+                while (!File.Exists(Path.Combine(dir.FullName, "PelsaZa.Mobile", "Data", "seed.json")))
                 {
                     dir = dir.Parent;
                 }
-                return Path.Combine(dir.FullName, "004_PelsaZaMobile", "Data", "seed.json");
+                return Path.Combine(dir.FullName, "PelsaZa.Mobile", "Data", "seed.json");
             }
         }
     }
