@@ -50,8 +50,3 @@ namespace Android.Runtime
         public static Delegate CreateDelegate (Delegate dlg) => dlg ?? throw new ArgumentNullException (nameof (dlg));
     }
 }
-
-// Namespaces the binding imports without using a type from them.
-namespace Android.OS { static class NamespaceAnchor { } }
-namespace Android.Views { static class NamespaceAnchor { } }
-namespace Android.Widget { static class NamespaceAnchor { } }
